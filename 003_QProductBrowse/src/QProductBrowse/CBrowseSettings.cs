@@ -214,7 +214,7 @@ namespace QProductBrowse
       // objects made by derived classes too.
       m_attributeFilters  = new Dictionary<int, string>();
       initMarketAreas();
-      languageId    = SyradexQpdSrv.QpdSrv.defaultUILanguage();
+      languageId    = ElmeTroSrv.QpdSrv.defaultUILanguage();
       qmdMaxVersionId = 0;
       telemetrySettings = new CBrowserTelemetrySettings();
     }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using QProductBrowse.Common;
 using ElmeTroSrv;
-using ElmeTroBrowserControls;
+using BrowserControlLib;
 using QProductBrowse.Interfaces;
 using QProductBrowse.QProductBrowserForm;
 using ZalroRex.Lib;

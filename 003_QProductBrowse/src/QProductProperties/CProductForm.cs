@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MagiQpdSrv;
+using ElmeTroSrv;
 using QProductBrowse.Interfaces;
 using QProductBrowse.Common;
 using CommonDotnetControls = QProductBrowse.Common.CommonDotnetControls;

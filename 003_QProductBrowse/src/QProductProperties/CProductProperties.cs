@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Threading;
 
-using MagiQpdSrv;
+using ElmeTroSrv;
 using QProductBrowse.Interfaces;
 using QProductBrowse.Common;
 

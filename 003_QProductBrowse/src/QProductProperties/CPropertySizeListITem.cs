@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using QProductBrowse.Common;
 using QProductBrowse.Interfaces;
-using MagiQpdSrv;
+using ElmeTroSrv;
 using BrowserControlLib;
 
 namespace QProductProperties {

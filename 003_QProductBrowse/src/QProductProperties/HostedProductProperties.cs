@@ -3,7 +3,7 @@ using QProductBrowse.Common;
 using QProductBrowse.Interfaces;
 using QProductBrowse.SrcProperties;
 using QProductBrowse.SrcProperties.ViewModels;
-using MagiQpdSrv;
+using ElmeTroSrv;
 using System.Windows.Controls;
 using BrowserControlLib.WPF;
 using BrowserControlLib.WPF.ViewModels;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using QProductBrowse.Interfaces;
 using BrowserControlLib;
-using SyradexQpdSrv;
+using ElmeTroSrv;
 using QProductBrowse.Common;
 
 namespace QProductBrowse.Common

@@ -9,7 +9,6 @@ using BrowserControlLib.Utils;
 using BrowserControlLib;
 using QProductBrowse.QProductBrowserForm.QProductBrowseThreading;
 using ElmeTroSrv;
-using QTranslate;
 
 namespace QProductBrowse.QProductBrowserForm
 {

@@ -166,7 +166,7 @@ namespace QProductBrowse.QProductBrowserForm.QProductBrowseThreading
       m_browseOperation.startOperation(null, deleg);
     }
 
-    public void fetchListItems(SyradexQpdSrv.CProductSearchItem psi, psItemsHandler deleg)
+    public void fetchListItems(ElmeTroSrv.CProductSearchItem psi, psItemsHandler deleg)
     {
       m_listViewSubOperation.checkThreadRunning();
       m_generalOperation.checkThreadRunning();
@@ -178,7 +178,7 @@ namespace QProductBrowse.QProductBrowserForm.QProductBrowseThreading
     /// <summary>
     /// Does not stop other operations; only the previous sub-item fetch is replaced.
     /// </summary>
-    public void fetchListSubItems(SyradexQpdSrv.CProductSearchItem psi, psItemsHandler deleg)
+    public void fetchListSubItems(ElmeTroSrv.CProductSearchItem psi, psItemsHandler deleg)
     {
       m_listViewSubOperation.operation = ThreadedOperation.FetchListSubItems;
       m_listViewSubOperation.startOperation(psi, deleg);
@@ -205,7 +205,7 @@ namespace QProductBrowse.QProductBrowserForm.QProductBrowseThreading
     /// Lets code running on a worker thread find that thread's own searcher; any other thread gets
     /// the shared searcher.
     /// </summary>
-    public SyradexQpdSrv.CProductSearch productSearcherByThread(Thread thread)
+    public ElmeTroSrv.CProductSearch productSearcherByThread(Thread thread)
     {
       if (thread == null)
         throw new ArgumentNullException("thread");

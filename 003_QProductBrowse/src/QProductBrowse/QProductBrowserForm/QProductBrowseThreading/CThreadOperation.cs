@@ -3,7 +3,7 @@ using System.Collections;
 using System.Threading;
 using System.Windows.Forms;
 
-using SyradexQpdSrv;
+using ElmeTroSrv;
 using QProductBrowse.Common;
 using QProductBrowse.Properties;
 
