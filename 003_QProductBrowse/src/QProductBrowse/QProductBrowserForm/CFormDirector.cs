@@ -10,6 +10,7 @@ using System.IO;
 using System.Threading;
 using System.Globalization;
 using ZalroRex.Lib;
+using QProductBrowse.QProductBrowserForm.QProductBrowseThreading;
 
 namespace QProductBrowse.QProductBrowserForm
 {
@@ -155,7 +156,7 @@ namespace QProductBrowse.QProductBrowserForm
                 else
                 {
                     string err = "";
-                    CProductSearchManager.instance.productSearcher.getLastError(out err);
+                    CProductSearchManager.instance.productSearcher.getLastError(ref err);
                 }
             }
 
@@ -665,7 +666,7 @@ namespace QProductBrowse.QProductBrowserForm
             // Searchers are per thread, so this one belongs to the calling UI thread.
             CProductSearch psSearcher = QProductBrowseThreading.CThreadManager.instance.productSearcherByThread(Thread.CurrentThread);
             CProductSearchItem[] siblings = new CProductSearchItem[] { };
-            if (!psSearcher.getOwnerAndSiblingNodesOf(ref initialItem, out ownerUpdatedItem, out siblings))
+            if (!psSearcher.getOwnerAndSiblingNodesOf(ref initialItem, ref ownerUpdatedItem, ref siblings))
                 return;
             while (!initialItem.isProductFamily())
             {
@@ -673,7 +674,7 @@ namespace QProductBrowse.QProductBrowserForm
                     break;
                 initialItem = ownerUpdatedItem;
                 ownerUpdatedItem = new CProductSearchItem();
-                if (!psSearcher.getOwnerAndSiblingNodesOf(ref initialItem, out ownerUpdatedItem, out siblings))
+                if (!psSearcher.getOwnerAndSiblingNodesOf(ref initialItem, ref ownerUpdatedItem, ref siblings))
                     return;
             }
 

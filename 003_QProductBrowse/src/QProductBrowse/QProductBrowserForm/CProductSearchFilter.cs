@@ -1,6 +1,7 @@
 using System;
 using ElmeTroSrv;
 using QProductBrowse.Common;
+using CUnits = QProductBrowse.Common.CUnits;
 
 namespace QProductBrowse.QProductBrowserForm {
 
