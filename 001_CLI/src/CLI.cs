@@ -1,4 +1,5 @@
 using System;
+using Native = BSProLib;
 
 namespace CLI
 {

@@ -8,7 +8,7 @@ namespace CLI
 	/// </summary>
 	public class IfcAxis2Placement3D : IfcRootEntity
 	{
-		public unsafe IfcAxis2Placement3D(Native.IfcBaseAxis2Placement3D* pA2P)
+		public unsafe IfcAxis2Placement3D(Native.IfcBaseAxis2Placement3D* pA2P) : base((Native.IfcRootEntity*)pA2P)
 		{
 			// The flag becomes true only after both fields are assigned. An exception before that
 			// leads to base disposal.

@@ -9,7 +9,7 @@ namespace CLI
 	/// </summary>
 	public class IfcLocalPlacement : IfcRootEntity
 	{
-		public unsafe IfcLocalPlacement(Native.IfcBaseLocalPlacement* pPlacement)
+		public unsafe IfcLocalPlacement(Native.IfcBaseLocalPlacement* pPlacement) : base((Native.IfcRootEntity*)pPlacement)
 		{
 			// The flag becomes true only after both fields are assigned. An exception before that
 			// leads to base disposal.

@@ -9,7 +9,7 @@ namespace CLI
 	/// </summary>
 	public class IfcUnitAssignment : CLI.IfcRootEntity
 	{
-		public unsafe IfcUnitAssignment(Native.IfcBaseUnitAssignment* pUnitAssignment)
+		public unsafe IfcUnitAssignment(Native.IfcBaseUnitAssignment* pUnitAssignment) : base((Native.IfcRootEntity*)pUnitAssignment)
 		{
 			// The flag becomes true only after both fields are assigned. An exception before that
 			// leads to base disposal.

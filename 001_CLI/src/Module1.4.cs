@@ -388,19 +388,6 @@ internal partial class Module1
 		delete((void*)(*(int*)_Owner));
 	}
 
-	internal unsafe static void DestroyP21Item(Native.P21Item* _Ptr)
-	{
-		jpy((std.hl*)((byte*)_Ptr + 4));
-	}
-
-	/// <summary>
-	/// The text is stored inline, starting at +28 of the item.
-	/// </summary>
-	internal unsafe static sbyte* P21ItemText(Native.P21Item* _Ptr)
-	{
-		return (sbyte*)((byte*)_Ptr + 28);
-	}
-
 	internal unsafe static int CompareIterators(std.gb* _Left, std.gc* _Right)
 	{
 		return jmv((std.gc*)_Left, _Right);

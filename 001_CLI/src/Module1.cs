@@ -326,19 +326,6 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// A null or empty string is sent to native code as "-". The returned ANSI buffer is unmanaged
-    /// and must be released with FreeLPCTSTR.
-    /// </summary>
-    internal static unsafe sbyte* StringToLPCTSTR(string strString) {
-        bool expected = true;
-        if (string.IsNullOrEmpty(strString) == expected) {
-            strString = "-";
-        }
-        System.IntPtr intPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(strString);
-        return (sbyte*)intPtr.ToPointer();
-    }
-
-    /// <summary>
     /// Same as above, but the buffer is UTF-16 and must be released with FreeLPCTWSTR.
     /// </summary>
     internal static unsafe char* StringToLPCTWSTR(string strString) {
@@ -348,11 +335,6 @@ internal partial class Module1 {
         }
         System.IntPtr intPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(strString);
         return (char*)intPtr.ToPointer();
-    }
-
-    internal static unsafe void FreeLPCTSTR(sbyte* lpszString) {
-        System.IntPtr intPtr = new System.IntPtr(lpszString);
-        System.Runtime.InteropServices.Marshal.FreeHGlobal(intPtr);
     }
 
     internal static unsafe void FreeLPCTWSTR(char* lpwszString) {
