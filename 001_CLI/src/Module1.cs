@@ -326,7 +326,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same as above, but the buffer is UTF-16 and must be released with FreeLPCTWSTR.
+    /// Same as StringToLPCTSTR, but the buffer is UTF-16 and must be released with FreeLPCTWSTR.
     /// </summary>
     internal static unsafe char* StringToLPCTWSTR(string strString) {
         bool expected = true;

@@ -51,13 +51,10 @@ internal unsafe partial class Module1
         sbyte* text = P21ItemText(self);
         memmove((void*)text, (void*)pszItem, length);
         text[length] = 0;
-        std.InstanceList* list = (std.InstanceList*)((byte*)self + 4);
-        list->m_pFirst = null;
-        list->_Myfirst = 0;
-        list->_Mylast = 0;
         int parts = splitParts(pszItem, null);
         std.InstanceRecord* first = (std.InstanceRecord*)@new((uint)(parts * 28));
         splitParts(pszItem, first);
+        std.InstanceList* list = (std.InstanceList*)((byte*)self + 4);
         list->m_pFirst = first;
         list->_Myfirst = (int)(long)first;
         list->_Mylast = (int)(long)((byte*)first + parts * 28);
