@@ -1,17 +1,15 @@
-using System;
 using QProductBrowse.Interfaces;
 
 namespace QProductBrowse.QProductBrowserForm
 {
     /// <summary>
-    /// Creates the browser dialog. The dialog itself (frmMain, driven by CFormDirector) is not part
-    /// of this build yet, so no dialog can be created.
+    /// Creates the browser dialog: a CFormDirector, which shows frmMain.
     /// </summary>
     internal static class CBrowserDialogFactory
     {
         public static IBrowserDialog createBrowserDialog()
         {
-            throw new NotSupportedException("The browser dialog is not part of this build.");
+            return new CFormDirector();
         }
     }
 }

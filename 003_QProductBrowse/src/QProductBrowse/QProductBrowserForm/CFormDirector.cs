@@ -72,10 +72,10 @@ namespace QProductBrowse.QProductBrowserForm
                 QProductBrowseThreading.CThreadManager.instance.Dispose();
                 CCommonUtils.logException(ex);
 
-                System.Windows.MessageBox.Show(Properties.Resources.Msg_UnexpectedError, 
+                MessageBox.Show(Properties.Resources.Msg_UnexpectedError, 
                                 Properties.Resources.DlgTopicMC,
-                                System.Windows.MessageBoxButton.OK,
-                                System.Windows.MessageBoxImage.Error);
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Error);
 
                 return false;
             }
