@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+using ElmeTroSrv;
+using QProductBrowse.Interfaces;
+
+namespace QProductBrowse.Common
+{
+  /// <summary>
+  /// Chooses the diagram control for a product item: process diagrams for a product with process
+  /// data, otherwise a control that shows no diagram tab.
+  /// </summary>
+  internal static class CDiagramPicControlFactory
+  {
+    public static CDiagramPicControl createDiagramPicControl(TabControl tab, IProductItem pi)
+    {
+      if(pi != null && processesOf(pi).Count > 0)
+        return new CProcessDiagramPicControl(tab);
+
+      return new CEmptyDiagramPicControl(tab);
+    }
+
+    /// <summary>
+    /// The item's processes; when the item carries none, the ones the catalog gives for it.
+    /// </summary>
+    public static List<processId> processesOf(IProductItem pi)
+    {
+      List<processId> processes = pi.processInfo.processIds;
+      if(processes.Count > 0)
+        return processes;
+
+      CProductSearchItem psi = pi.productItem;
+      CProcessInfo prInfo = CProcessInfo.empty;
+      if(psi == null || !CProductSearchManager.instance.productSearcher.getProcessInfoOf(ref psi, ref prInfo) || prInfo == null)
+        return processes;
+
+      return new List<processId>(prInfo.processIds);
+    }
+  }
+}
