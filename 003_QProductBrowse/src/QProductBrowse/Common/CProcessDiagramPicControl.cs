@@ -54,16 +54,16 @@ namespace QProductBrowse.Common
         if(first == null)
           first = tp;
       }
+      if(first != null)
+      {
+        first.Controls.Add(m_infoField);
+        if(diagramTabSelected)
+          m_tab.SelectedTab = first;
+      }
       m_selfChange = false;
+      m_diagramTabSelected = isDiagramTab(m_tab.SelectedTab);
 
-      if(first == null)
-        return;
-
-      first.Controls.Add(m_infoField);
-      if(diagramTabSelected && m_tab.SelectedTab != first)
-        m_tab.SelectedTab = first;
-      else
-        updateDiagram();
+      updateDiagram();
     }
 
     public override void reset()
