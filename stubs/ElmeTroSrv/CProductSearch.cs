@@ -289,10 +289,11 @@ namespace ElmeTroSrv
 
         #region process data
 
+        /// <summary>The processes of the product; a family has those of its first size with process data.</summary>
         public bool getProcessInfoOf(ref CProductSearchItem item, ref CProcessInfo info)
         {
             CNode n = find(item);
-            CFlowData d = n == null ? null : CFlowData.of(n);
+            CFlowData d = n == null ? null : flowDataBelow(n);
             info = d == null ? CProcessInfo.empty : new CProcessInfo(d);
             return n != null;
         }
@@ -446,8 +447,17 @@ namespace ElmeTroSrv
                 sub |= visible(c);
             return new CProductSearchItem() {
                 id = n.id, code = n["code"] ?? "", desc = desc(n), kind = n.kind, partClass = n.partClass,
-                subNodes = sub, diagram = CFlowData.of(n) != null
+                subNodes = sub, diagram = flowDataBelow(n) != null
             };
+        }
+
+        /// <summary>The flow data of the node, else of the first node below it that has some.</summary>
+        static CFlowData flowDataBelow(CNode n)
+        {
+            CFlowData d = CFlowData.of(n);
+            for (int i = 0; d == null && i < n.children.Count; i++)
+                d = flowDataBelow(n.children[i]);
+            return d;
         }
 
         /// <summary>The description in the description language (desc.&lt;language id&gt;), else the default one.</summary>
