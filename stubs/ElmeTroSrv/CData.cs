@@ -10,6 +10,11 @@ namespace ElmeTroSrv
     /// <summary>One property of a product as shown in a property grid.</summary>
     public class CPropertyItem
     {
+        public CPropertyItem()
+        {
+            name = value = unit = category = "";
+        }
+
         public string name { get; set; }
         public string value { get; set; }
         public string unit { get; set; }

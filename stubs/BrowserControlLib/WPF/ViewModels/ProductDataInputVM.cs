@@ -55,7 +55,6 @@ namespace BrowserControlLib.WPF.ViewModels
             flow.ValueChanged += inputChanged;
             pv.adjustment.ValueChanged += inputChanged;
             m_processes[processId] = pv;
-            OnPropertyChanged("Processes");
         }
 
         public void setData(int processId, string qv, string dp, string ve, string adjustment, string sound)
