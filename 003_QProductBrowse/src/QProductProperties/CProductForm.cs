@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ElmeTroSrv;
 using QProductBrowse.Interfaces;
 using QProductBrowse.Common;
-using CommonDotnetControls = QProductBrowse.Common.CommonDotnetControls;
 
 namespace QProductProperties {
 	// Form handling properties for family, size, ahu with
@@ -62,7 +61,7 @@ namespace QProductProperties {
 			m_productView.mainSplit.Orientation = Orientation.Vertical;
 			// This leaves 30 pixels below the splitter. For example, a Panel1 height of 400 gives
 			// a distance of 370.
-			m_productView.mainSplit.SplitterDistance = m_splitMain.Panel1.Height-30;
+			m_productView.mainSplit.SplitterDistance = m_splitMain.Panel1.Size.Height-30;
         }
 
 		protected virtual void onFormShown(object sender, EventArgs e) {

@@ -63,8 +63,8 @@ namespace QProductProperties
 			catch(Exception x) {
 				CCommonUtils.logException(x);
 				string msg = (QProductBrowse.Properties.Resources.Msg_UnexpectedError);
-				System.Windows.MessageBox.Show(msg, QProductBrowse.Properties.Resources.DlgTopicMC,
-					MessageBoxButton.OK, MessageBoxImage.Error);
+				System.Windows.Forms.MessageBox.Show(msg, QProductBrowse.Properties.Resources.DlgTopicMC,
+					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
 			finally{
@@ -154,8 +154,8 @@ namespace QProductProperties
 			catch(Exception x) {
 				CCommonUtils.logException(x);
 				string msg = (QProductBrowse.Properties.Resources.Msg_UnexpectedError);
-				System.Windows.MessageBox.Show(msg, QProductBrowse.Properties.Resources.DlgTopicMC,
-					MessageBoxButton.OK, MessageBoxImage.Error);
+				System.Windows.Forms.MessageBox.Show(msg, QProductBrowse.Properties.Resources.DlgTopicMC,
+					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
 			finally {
@@ -178,8 +178,8 @@ namespace QProductProperties
 			catch(Exception x) {
 				CCommonUtils.logException(x);
 				string msg = (QProductBrowse.Properties.Resources.Msg_UnexpectedError);
-				System.Windows.MessageBox.Show(msg, QProductBrowse.Properties.Resources.DlgTopicMC,
-					MessageBoxButton.OK, MessageBoxImage.Error);
+				System.Windows.Forms.MessageBox.Show(msg, QProductBrowse.Properties.Resources.DlgTopicMC,
+					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
 			finally {

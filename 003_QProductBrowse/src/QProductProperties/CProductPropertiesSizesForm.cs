@@ -111,11 +111,11 @@ namespace QProductProperties
 			// m_splitSide.Panel2
 			// 
 			this.m_splitSide.Panel2.Controls.Add(this.m_lstSizes);
-			this.m_splitSide.Size = new System.Drawing.Size(m_productView.mainSplit.Panel2.Width,
-				m_productView.mainSplit.Panel2.Height);
+			this.m_splitSide.Size = new System.Drawing.Size(m_productView.mainSplit.Panel2.Size.Width,
+				m_productView.mainSplit.Panel2.Size.Height);
 			// The upper tab area gets 70 percent. For example, a panel height of 300 gives a
 			// distance of 210; the size list gets the rest.
-			this.m_splitSide.SplitterDistance = (int)(m_productView.mainSplit.Panel2.Height * 0.7);
+			this.m_splitSide.SplitterDistance = (int)(m_productView.mainSplit.Panel2.Size.Height * 0.7);
 			this.m_splitSide.TabIndex = 0;
 			this.m_splitSide.Panel2.Padding = new System.Windows.Forms.Padding(0, 0, 2, 0);
 			this.m_productView.mainSplit.Panel2.Controls.Clear();

@@ -1,0 +1,12 @@
+using ElmeTroSrv;
+
+namespace QProductProperties {
+	//
+	// Process facts of a size list item
+	//
+	partial class CPropertySizeListITem {
+		public bool hasSoundData(processId pr) {
+			return processInfo.processIds.Contains(pr) && processInfo.processInfo.hasSoundData(pr);
+		}
+	}
+}
