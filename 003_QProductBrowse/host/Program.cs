@@ -23,7 +23,7 @@ namespace QProductBrowseHost
             foreach (partClassId pc in Enum.GetValues(typeof(partClassId)))
                 partClasses.Add((int)pc);
             CBrowseSettings settings = new CBrowseSettings(partClasses, false);
-            settings.localFolder = args.Length > 0 ? Path.GetFullPath(args[0]) : Path.Combine(Application.StartupPath, "SampleCatalog");
+            settings.localFolder = args.Length > 0 ? Path.GetFullPath(args[0]) : Path.Combine(Application.StartupPath, "catalog");
             settings.familySelectionAllowed = true;
             settings.sizeSelectionAllowed = true;
 
