@@ -210,7 +210,7 @@ namespace QProductBrowse.QProductBrowserForm
 
             // A random file name in the temp image folder keeps saves from colliding; ClearCache
             // later deletes these files.
-            imgPath = Instance.ImgFolder + "\\" + Path.GetRandomFileName() + ".png";
+            imgPath = Path.Combine(Instance.ImgFolder, Path.GetRandomFileName() + ".png");
             pic.Save(imgPath);
 
             Instance.AddImageToCache(pItem.Model.productItem.id, imgPath);
