@@ -107,14 +107,14 @@ namespace QProductBrowse.Tests
                 Assert.Equal(new[] { Resources.Search_No_Products_Found }, session.notices);
             }
 
-            string folder = catalogOf(CProductSearchFilter.maxResultsUI + 1, "");
+            string folder = catalogOf("tooMany", CProductSearchFilter.maxResultsUI + 1, "");
             using (var session = new BrowseSession(localSettings(folder)))
             {
                 Assert.Null(session.fetch(h => session.threads.fetchSearchResults(new CProductSearchFilter("family"), h)));
                 Assert.Equal(new[] { Resources.Search_Too_Many_Results + " (301/300)" }, session.errors);
             }
 
-            folder = catalogOf(1, "family|F-X|G-MISSING|code=X\n");
+            folder = catalogOf("broken", 1, "family|F-X|G-MISSING|code=X\n");
             using (var session = new BrowseSession(localSettings(folder)))
             {
                 Assert.Null(session.fetch(h => session.threads.fetchSearchResults(new CProductSearchFilter("family"), h)));
@@ -166,12 +166,12 @@ namespace QProductBrowse.Tests
         }
 
         /// <summary>
-        /// A catalog in a new temp folder: one manufacturer and group with the given count of
-        /// families, and the extra lines.
+        /// A catalog in a temp folder: one manufacturer and group with the given count of families,
+        /// and the extra lines.
         /// </summary>
-        private static string catalogOf(int families, string extra)
+        private static string catalogOf(string name, int families, string extra)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "QProductBrowseTests", Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "QProductBrowseTests", name);
             Directory.CreateDirectory(folder);
             var lines = new System.Text.StringBuilder("database|DB||desc=Test\nmanufacturer|M|DB|desc=Maker\ngroup|G|M|desc=Group\n");
             for (int i = 0; i < families; i++)
