@@ -28,7 +28,7 @@ namespace CLIExample
 
             // An instance as a native reader hands it on.
             Native.IfcRootInstance* pInstance = (Native.IfcRootInstance*)Marshal.AllocHGlobal(sizeof(Native.IfcRootInstance));
-            pInstance->m_enType = Native.IFC_PartInstType.IFC_CartesianPoint;
+            pInstance->m_enType = (Native.IFC_PartInstType)IFC_PartInstType.IFC_CartesianPoint;
             pInstance->m_pszData = (sbyte*)Marshal.StringToHGlobalAnsi(strItem);
             using (IfcRootInstance instance = new IfcRootInstance(pInstance))
             {

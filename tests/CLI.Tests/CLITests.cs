@@ -50,7 +50,7 @@ namespace CLI.Tests
         public void L3_instance_gives_its_data_and_type()
         {
             Native.IfcRootInstance native;
-            native.m_enType = Native.IFC_PartInstType.IFC_Direction;
+            native.m_enType = (Native.IFC_PartInstType)IFC_PartInstType.IFC_Direction;
             native.m_pszData = (sbyte*)Marshal.StringToHGlobalAnsi("(1.,0.,0.)");
             using (IfcRootInstance instance = new IfcRootInstance(&native))
             {

@@ -223,7 +223,7 @@ internal unsafe partial class Module1
     static internal unsafe Native.IfcRootEntity* kna(Native.IfcRootEntity* self)
     {
         self->m_nInstanceNum = 0u;
-        self->m_enType = Native.IFC_PartInstType.IFC__Unknown;
+        self->m_enType = (Native.IFC_PartInstType)CLI.IFC_PartInstType.IFC__Unknown;
         self->m_bValid = false;
         self->m_szError[0] = 0;
         return self;
