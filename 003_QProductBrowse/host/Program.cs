@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using ElmeTroSrv;
 using QProductBrowse;
+using QProductProperties;
 
 namespace QProductBrowseHost
 {
@@ -18,6 +19,8 @@ namespace QProductBrowseHost
         static int Main(string[] args)
         {
             CQproductBrowser.setVentilationPresentationUnits(unitId.UNIT_qvLs, unitId.unit_Pa, unitId.unit_ms);
+            if (args.Length > 1 && (args[0] == "properties" || args[0] == "ahu"))
+                return showProperties(args[0] == "ahu", args[1], args.Length > 2 ? args[2] : null);
 
             List<int> partClasses = new List<int>();
             foreach (partClassId pc in Enum.GetValues(typeof(partClassId)))
@@ -32,6 +35,30 @@ namespace QProductBrowseHost
             if (selected && File.Exists(QpdSrv.selectionBufferFile))
                 Console.Write(File.ReadAllText(QpdSrv.selectionBufferFile));
             return selected ? 0 : 1;
+        }
+
+        /// <summary>
+        /// The properties dialogs on the sample catalog: a family's sizes to choose from, or one size's
+        /// properties; prints the result and the chosen size with its connection size.
+        /// </summary>
+        static int showProperties(bool ahu, string familyId, string sizeId)
+        {
+            QpdSrv.init(Application.StartupPath, Path.Combine(Application.StartupPath, "catalog"), "");
+            CProductSearchItem psi = new CProductSearchItem();
+            psi.id = familyId;
+            CProductSearchItem owner = null;
+            CProductSearchItem[] siblings = null;
+            using (CProductSearch ps = new CProductSearch())
+                ps.getOwnerAndSiblingNodesOf(ref psi, ref owner, ref siblings);
+
+            CConnectionSize conSize = null;
+            bool ok = ahu
+                ? CProductProperties.ahuProperties(null, 0, familyId, ref sizeId, ref conSize, CProcessInfo.empty, true)
+                : sizeId != null
+                ? CProductProperties.sizeProperties(null, psi.pcId(), 0, familyId, sizeId, null)
+                : CProductProperties.familyProperties(null, psi.pcId(), 0, familyId, ref sizeId, ref conSize, CProcessInfo.empty, true);
+            Console.WriteLine("properties: " + ok + " " + sizeId + " " + conSize);
+            return ok ? 0 : 1;
         }
     }
 }

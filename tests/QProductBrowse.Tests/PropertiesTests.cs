@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using ElmeTroSrv;
+using QProductBrowse.Properties;
+using QProductProperties;
+using Xunit;
+
+namespace QProductBrowse.Tests
+{
+    public class PropertiesTests
+    {
+        public PropertiesTests()
+        {
+            QpdSrv.setContentFolder(TestSupport.catalogFolder);
+        }
+
+        // B8: a family with sizes opens the sizes form; the size chosen there comes back.
+        [Fact]
+        public void familyPropertiesListsSizesAndReturnsTheChosenOne()
+        {
+            string sizeId = null;
+            CConnectionSize conSize = null;
+            bool ok = false;
+            string[] listed = null;
+            List<Form> opened = showing(
+                () => ok = CProductProperties.familyProperties(null, partClassId.partATVConical, 0, "F-ACME-RD",
+                    ref sizeId, ref conSize, CProcessInfo.empty, true),
+                f =>
+                {
+                    var sizes = (ListBox)find(f, "m_lstSizes");
+                    listed = sizes.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    sizes.SelectedIndex = 1;
+                    ((Button)find(f, "m_btnSelect")).PerformClick();
+                });
+
+            Assert.Equal("CProductPropertiesSizesForm", opened.Single().GetType().Name);
+            Assert.Equal(new[] { "RD-125", "RD-160", "RD-200" }, listed);
+            Assert.True(ok);
+            Assert.Equal("S-ACME-RD-160", sizeId);
+            Assert.True(conSize.round);
+            Assert.Equal(160, conSize.diameter);
+        }
+
+        // B8: a size opens the properties form with its catalog properties and, as the catalog gives
+        // them, both tool links; a family without sizes and without tools shows no links.
+        [Theory]
+        [InlineData("F-ACME-RD", "S-ACME-RD-160", "Material", "galvanised steel", true)]
+        [InlineData("F-NA-SW", null, "Material", "aluminium", false)]
+        public void propertiesFormShowsPropertiesAndAvailableLinks(string familyId, string sizeId, string name, string value, bool links)
+        {
+            string shown = null;
+            bool webLink = false, designSw = false;
+            List<Form> opened = showing(
+                () =>
+                {
+                    if (sizeId != null)
+                        CProductProperties.sizeProperties(null, partClassId.partATVConical, 0, familyId, sizeId, null);
+                    else
+                        CProductProperties.familyProperties(null, partClassId.partATVRectangular, 0, familyId,
+                            ref sizeId, ref conSizeNone, CProcessInfo.empty, true);
+                },
+                f =>
+                {
+                    object item = ((PropertyGrid)find(f, "propertyGrid")).SelectedObject;
+                    PropertyDescriptor pd = TypeDescriptor.GetProperties(item).Cast<PropertyDescriptor>().First(p => p.DisplayName == name);
+                    shown = (string)pd.GetValue(item);
+                    webLink = find(f, "m_lblManuLink").Visible;
+                    designSw = find(f, "m_lblManuTool").Visible;
+                });
+
+            Assert.Equal("CProductPropertiesForm", opened.Single().GetType().Name);
+            Assert.Equal(value, shown);
+            Assert.Equal(links, webLink);
+            Assert.Equal(links, designSw);
+        }
+
+        // B8: an unknown family ends in the error message and no properties dialog.
+        [Fact]
+        public void unknownFamilyShowsTheErrorMessageOnly()
+        {
+            string sizeId = null;
+            bool ok = true;
+            List<Form> opened = showing(
+                () => ok = CProductProperties.familyProperties(null, partClassId.partATVConical, 0, "F-NO-SUCH",
+                    ref sizeId, ref conSizeNone, CProcessInfo.empty, true),
+                f => { });
+
+            Assert.False(ok);
+            Assert.Equal(Resources.DlgTopicMC, opened.Single().Text);
+        }
+
+        static CConnectionSize conSizeNone;
+
+        static Control find(Form f, string name)
+        {
+            return f.Controls.Find(name, true).Single();
+        }
+
+        // Runs the call on a UI thread; each dialog it opens is handed to onOpen and then closed.
+        static List<Form> showing(Action call, Action<Form> onOpen)
+        {
+            var opened = new List<Form>();
+            TestSupport.onSta(() =>
+            {
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !opened.Contains(f)).ToList())
+                        {
+                            opened.Add(f);
+                            onOpen(f);
+                            if (f.DialogResult == DialogResult.None)
+                                f.DialogResult = DialogResult.Cancel;
+                        }
+                    };
+                    timer.Start();
+                    call();
+                }
+            });
+            return opened;
+        }
+    }
+}
