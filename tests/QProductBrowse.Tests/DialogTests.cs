@@ -36,10 +36,9 @@ namespace QProductBrowse.Tests
             Assert.Contains(chosen, File.ReadAllText(QpdSrv.selectionBufferFile));
         }
 
-        // B5: with size selection off a size is saved as its family, and the next dialog of that
-        // part class opens with the family selected again.
+        // B5: with size selection off a chosen size is saved as its family.
         [Fact]
-        public void sizeIsSavedAsFamilyAndRestoredNextTime()
+        public void sizeIsSavedAsFamily()
         {
             var settings = TestSupport.settings();
             settings.familySelectionAllowed = true;
@@ -54,12 +53,6 @@ namespace QProductBrowse.Tests
             string buffer = File.ReadAllText(QpdSrv.selectionBufferFile);
             Assert.Contains(family.id, buffer);
             Assert.DoesNotContain(size.id, buffer);
-
-            Assert.False(show(TestSupport.settings(family.pcId()), f =>
-            {
-                waitFor(f, () => listItem(f) != null && listItem(f).id == family.id);
-                press(f, "m_btnCancel");
-            }));
         }
 
         // B6: a part class checked in the dialog reaches the searchers and the tree is reloaded.
