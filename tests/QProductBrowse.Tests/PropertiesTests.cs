@@ -4,9 +4,12 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using ElmeTroSrv;
+using QProductBrowse.Common;
+using QProductBrowse.Interfaces;
 using QProductBrowse.Properties;
 using QProductProperties;
 using Xunit;
+using CUnits = QProductBrowse.Common.CUnits;
 
 namespace QProductBrowse.Tests
 {
@@ -90,6 +93,52 @@ namespace QProductBrowse.Tests
 
             Assert.False(ok);
             Assert.Equal(Resources.DlgTopicMC, opened.Single().Text);
+        }
+
+        // B9: an operating point in the units of two unit settings; cooling takes the liquid units.
+        [Fact]
+        public void operationPointInPresentationUnits()
+        {
+            var air = new COperationPoint(processId.processAirTerminal, 50, 38, 2.5f, 6, 28);
+            var cooling = new COperationPoint(processId.processCooling, 50, 38, 2.5f, 6, 28);
+            float qv, dp, ve;
+
+            air.getPresentationValues(out qv, out dp, out ve, new CUnits());
+            Assert.Equal(new[] { 105.94, 0.153, 8.202 }, new double[] { qv, dp, ve }, new Near());
+
+            var si = new CUnits { airQvUnitId = unitId.unit_m3h, airDpUnitId = unitId.unit_Pa, airVeUnitId = unitId.unit_ms, liqDpUnitId = unitId.unit_kPa };
+            air.getPresentationValues(out qv, out dp, out ve, si);
+            Assert.Equal(new[] { 180, 38, 2.5 }, new double[] { qv, dp, ve }, new Near());
+            cooling.getPresentationValues(out qv, out dp, out ve, si);
+            Assert.Equal(0.038, dp, 3);
+        }
+
+        // B9: the process facts the hosted view models read, of a flow product and of one without processes.
+        [Fact]
+        public void processFactsOfFlowProductAndOfOneWithout()
+        {
+            const processId AT = processId.processAirTerminal;
+            var flow = CProductPropertiesItemFactory.createItem(partClassId.partATVConical, "F-ACME-RD", "S-ACME-RD-160", null, CProcessInfo.empty);
+            Assert.True(CProductItemUtils.isFlowProductItem(flow.productItem));
+            Assert.Equal(AT, Assert.Single(flow.processInfo.processIds));
+            Assert.True(flow.processInfo.flowProduct.hasAdjustment(AT));
+            Assert.True(flow.processInfo.flowProduct.hasSoundData(AT));
+            Assert.True(flow.hasSoundData(AT));
+            COperationPoint op;
+            Assert.True(((IProcessProduct)flow).getOperationPoint(AT, out op));
+            Assert.Equal(50, op.qv_ls);
+
+            var none = CProductPropertiesItemFactory.createItem(partClassId.partATVRectangular, "F-NA-SW", null, null, CProcessInfo.empty);
+            Assert.Empty(none.processInfo.processIds);
+            Assert.False(none.processInfo.flowProduct.hasAdjustment(AT));
+            Assert.False(none.hasSoundData(AT));
+            Assert.False(((IProcessProduct)none).getOperationPoint(AT, out op));
+        }
+
+        class Near : IEqualityComparer<double>
+        {
+            public bool Equals(double x, double y) { return Math.Abs(x - y) < 0.01 * Math.Max(1, Math.Abs(x)); }
+            public int GetHashCode(double d) { return 0; }
         }
 
         static CConnectionSize conSizeNone;

@@ -35,5 +35,100 @@ namespace QProductBrowse.Common
                 return new List<processId>(processInfo.processIds);
             }
         }
+
+        /// <summary>
+        /// The product's facts as a flow product (air terminal devices, flow measuring boxes).
+        /// </summary>
+        public CFlowProduct flowProduct
+        {
+            get { return new CFlowProduct(this); }
+        }
+
+        /// <summary>
+        /// The product's facts as an air handling unit.
+        /// </summary>
+        public CAhuProduct ahuProduct
+        {
+            get { return new CAhuProduct(this); }
+        }
+
+        /// <summary>
+        /// The operating point of a process; null until one is set.
+        /// </summary>
+        public COperationPoint operationPoint(processId pr)
+        {
+            COperationPoint op;
+            return m_operationPoints.TryGetValue(pr, out op) ? op : null;
+        }
+
+        public void setOperationPoint(COperationPoint op)
+        {
+            m_operationPoints[op.process] = op;
+        }
+
+        /// <summary>
+        /// Takes over the operating points of the processes that both products have.
+        /// </summary>
+        public void copyProcessFrom(CProductProcessInfo source)
+        {
+            foreach (COperationPoint op in source.m_operationPoints.Values)
+            {
+                if (processIds.Contains(op.process))
+                {
+                    setOperationPoint(op);
+                }
+            }
+        }
+
+        private bool hasFact(processId pr, bool sound)
+        {
+            if (processInfo == null || !processIds.Contains(pr))
+            {
+                return false;
+            }
+            return sound ? processInfo.hasSoundData(pr) : processInfo.hasAdjustment(pr);
+        }
+
+        private Dictionary<processId, COperationPoint> m_operationPoints = new Dictionary<processId, COperationPoint>();
+
+        public class CFlowProduct
+        {
+            private CProductProcessInfo m_info;
+
+            public CFlowProduct(CProductProcessInfo info)
+            {
+                m_info = info;
+            }
+
+            public bool hasAdjustment(processId pr)
+            {
+                return m_info.hasFact(pr, false);
+            }
+
+            public bool hasSoundData(processId pr)
+            {
+                return m_info.hasFact(pr, true);
+            }
+        }
+
+        public class CAhuProduct
+        {
+            private CProductProcessInfo m_info;
+
+            public CAhuProduct(CProductProcessInfo info)
+            {
+                m_info = info;
+            }
+
+            public bool hasSupplyAirSoundData()
+            {
+                return m_info.hasFact(processId.processSupplyAir, true);
+            }
+
+            public bool hasExtractAirSoundData()
+            {
+                return m_info.hasFact(processId.processExtractAir, true);
+            }
+        }
     }
 }
