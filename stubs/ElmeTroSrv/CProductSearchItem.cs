@@ -32,7 +32,7 @@ namespace ElmeTroSrv
             return partClass;
         }
 
-        public bool isDatabase() { return kind == CCatalog.KIND_DATABASE; }
+        public bool isDatabase() { return kind == CCatalog.KIND_DATABASE || kind == CCatalog.KIND_MANUFACTURER; }
 
         public bool isProductClass() { return kind == CCatalog.KIND_CLASS; }
 

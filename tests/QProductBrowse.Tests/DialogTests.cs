@@ -36,7 +36,7 @@ namespace QProductBrowse.Tests
             Assert.Contains(chosen, File.ReadAllText(QpdSrv.selectionBufferFile));
         }
 
-        // B5: with size selection off a chosen size is saved as its family.
+        // B5: with size selection off a chosen size is saved as its family, and the next show restores it.
         [Fact]
         public void sizeIsSavedAsFamily()
         {
@@ -53,6 +53,11 @@ namespace QProductBrowse.Tests
             string buffer = File.ReadAllText(QpdSrv.selectionBufferFile);
             Assert.Contains(family.id, buffer);
             Assert.DoesNotContain(size.id, buffer);
+            Assert.False(show(TestSupport.settings(family.pcId()), f =>
+            {
+                waitFor(f, () => listItem(f) != null && listItem(f).id == family.id);
+                press(f, "m_btnCancel");
+            }));
         }
 
         // B6: a part class checked in the dialog reaches the searchers and the tree is reloaded.
