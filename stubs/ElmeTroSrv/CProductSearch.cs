@@ -242,6 +242,9 @@ namespace ElmeTroSrv
         public bool getProductGeometry(ref CProductSearchItem item, ref Qdraw.C3dGeometry geometry)
         {
             CNode n = find(item);
+            // A family without dimensions of its own is drawn as its first size.
+            while (n != null && n.number("length") <= 0 && n.children.Count > 0)
+                n = n.children[0];
             if (n == null)
                 return false;
             double l = n.number("length"), d = n.number("diameter"), w = n.number("width"), h = n.number("height");
