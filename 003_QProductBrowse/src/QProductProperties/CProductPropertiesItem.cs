@@ -66,7 +66,7 @@ namespace QProductProperties {
 			}
 		}
 		public bool hasSoundData(processId pr) {
-			return processInfo.processIds.Contains(pr) && processInfo.processInfo.hasSoundData(pr);
+			return processInfo.flowProduct.hasSoundData(pr);
 		}
 
 		//
@@ -114,14 +114,8 @@ namespace QProductProperties {
 			}
 
 			// Without process info from the host, the product's own processes are read.
-			CProcessInfo prInfo = m_prInfo;
-			if(prInfo == null || prInfo.processIds.Length == 0) {
-				prInfo = CProcessInfo.empty;
-				ps.getProcessInfoOf(ref psi, ref prInfo);
-			}
-
 			m_sizes = sizes;
-			m_processInfo = new CProductProcessInfo(this, prInfo);
+			m_processInfo = new CProductProcessInfo(this, CProductProcessInfo.processInfoOf(psi, m_prInfo));
 			m_psi = psi;
 		}
 

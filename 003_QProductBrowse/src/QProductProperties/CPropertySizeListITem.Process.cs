@@ -6,7 +6,7 @@ namespace QProductProperties {
 	//
 	partial class CPropertySizeListITem {
 		public bool hasSoundData(processId pr) {
-			return processInfo.processIds.Contains(pr) && processInfo.processInfo.hasSoundData(pr);
+			return processInfo.flowProduct.hasSoundData(pr);
 		}
 	}
 }

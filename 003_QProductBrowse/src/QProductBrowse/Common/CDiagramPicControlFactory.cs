@@ -25,16 +25,7 @@ namespace QProductBrowse.Common
     /// </summary>
     public static List<processId> processesOf(IProductItem pi)
     {
-      List<processId> processes = pi.processInfo.processIds;
-      if(processes.Count > 0)
-        return processes;
-
-      CProductSearchItem psi = pi.productItem;
-      CProcessInfo prInfo = CProcessInfo.empty;
-      if(psi == null || !CProductSearchManager.instance.productSearcher.getProcessInfoOf(ref psi, ref prInfo) || prInfo == null)
-        return processes;
-
-      return new List<processId>(prInfo.processIds);
+      return new List<processId>(CProductProcessInfo.processInfoOf(pi.productItem, pi.processInfo.processInfo).processIds);
     }
   }
 }

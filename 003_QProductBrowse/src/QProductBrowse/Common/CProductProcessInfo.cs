@@ -16,6 +16,24 @@ namespace QProductBrowse.Common
             this.processInfo = processInfo;
         }
 
+        /// <summary>
+        /// The given processes, or, when there are none, the product's own processes from the catalog.
+        /// </summary>
+        public static CProcessInfo processInfoOf(CProductSearchItem psi, CProcessInfo given)
+        {
+            if (given != null && given.processIds.Length > 0)
+            {
+                return given;
+            }
+
+            CProcessInfo prInfo = CProcessInfo.empty;
+            if (psi == null || !CProductSearchManager.instance.productSearcher.getProcessInfoOf(ref psi, ref prInfo) || prInfo == null)
+            {
+                return CProcessInfo.empty;
+            }
+            return prInfo;
+        }
+
         public IProductItem owner { get; private set; }
 
         public CProcessInfo processInfo { get; private set; }
