@@ -102,7 +102,7 @@ namespace ElmeTroSrv
             Array.Sort(files, StringComparer.Ordinal);
             string stamp = "";
             foreach (string f in files)
-                stamp += f + File.GetLastWriteTimeUtc(f).Ticks + new FileInfo(f).Length + ";";
+                stamp += f + "|" + QpdSrv.stampOf(f) + ";";
             lock (sm_lock)
             {
                 CCatalog cat;

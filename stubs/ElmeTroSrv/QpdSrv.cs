@@ -168,7 +168,8 @@ namespace ElmeTroSrv
             }
         }
 
-        static string stampOf(string path)
+        /// <summary>When and how large a file was last written: what tells that a catalog file changed.</summary>
+        internal static string stampOf(string path)
         {
             FileInfo fi = new FileInfo(path);
             return fi.LastWriteTimeUtc.Ticks + "|" + fi.Length;
