@@ -11,7 +11,8 @@ namespace QProductBrowseHost
 {
     /// <summary>
     /// The host's part: sets the unit presentation, opens the browser on the local catalog (the
-    /// sample catalog beside the exe, or the folder given as argument) and prints the selection.
+    /// sample catalog beside the exe, or the folder given as argument) with a web address (the
+    /// second argument, else the file: URL of the local catalog) and prints the selection.
     /// </summary>
     static class Program
     {
@@ -27,6 +28,7 @@ namespace QProductBrowseHost
                 partClasses.Add((int)pc);
             CBrowseSettings settings = new CBrowseSettings(partClasses, false);
             settings.localFolder = args.Length > 0 ? Path.GetFullPath(args[0]) : Path.Combine(Application.StartupPath, "catalog");
+            settings.webFolder = args.Length > 1 ? args[1] : new Uri(settings.localFolder).AbsoluteUri;
             settings.familySelectionAllowed = true;
             settings.sizeSelectionAllowed = true;
 

@@ -169,7 +169,7 @@ namespace QProductBrowse.Tests
         /// A catalog in a temp folder: one manufacturer and group with the given count of families,
         /// and the extra lines.
         /// </summary>
-        private static string catalogOf(string name, int families, string extra)
+        internal static string catalogOf(string name, int families, string extra)
         {
             string folder = Path.Combine(Path.GetTempPath(), "QProductBrowseTests", name);
             Directory.CreateDirectory(folder);

@@ -60,11 +60,14 @@ namespace QProductBrowse.Tests
             }));
         }
 
-        // B6: a part class checked in the dialog reaches the searchers and the tree is reloaded.
+        // B6: a part class checked in the dialog reaches the searchers and the tree is reloaded;
+        // the online source loads the catalog at the web address.
         [Fact]
         public void partClassChangeReloadsTheTree()
         {
-            show(TestSupport.settings(partClassId.partATVRectLouvred), f =>
+            var settings = TestSupport.settings(partClassId.partATVRectLouvred);
+            settings.webFolder = new Uri(BrowserCoreTests.catalogOf("online", 0, "family|F|G|code=F|pc=PC_AHU\n")).AbsoluteUri;
+            show(settings, f =>
             {
                 waitFor(f, () => roots(f) == "Acme Air");
                 ui(f, () =>
@@ -73,6 +76,10 @@ namespace QProductBrowse.Tests
                     pcs.SetItemChecked(pcs.Items.IndexOf(partClassId.PC_AHU), true);
                     return 0;
                 });
+                waitFor(f, () => roots(f) == "Acme Air,Nordair");
+                ui(f, () => ((RadioButton)f.Controls.Find("m_rbCloud", true)[0]).Checked = true);
+                waitFor(f, () => roots(f) == "Maker");
+                ui(f, () => ((RadioButton)f.Controls.Find("m_rbLocal", true)[0]).Checked = true);
                 waitFor(f, () => roots(f) == "Acme Air,Nordair");
                 press(f, "m_btnCancel");
             });
