@@ -29,6 +29,7 @@ namespace CLI
             catch
             {
                 Module1.delete(pItem);
+                Module1.FreeLPCTSTR(item);
                 throw;
             }
             Module1.FreeLPCTSTR(item);

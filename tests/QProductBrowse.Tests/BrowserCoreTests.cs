@@ -57,6 +57,13 @@ namespace QProductBrowse.Tests
                         Assert.False(node.draft);
                         Assert.Equal(new[] { "Diffusers", "Flow measuring" }, node.Nodes.Cast<TreeNode>().Select(n => n.Text));
                         Assert.All(node.Nodes.Cast<CProductTreeNode>(), n => Assert.True(n.draft && n.owner == node));
+
+                        // A copy holds the other control's nodes with their sub-nodes.
+                        var copyTv = new TreeView();
+                        new CProductTreeControl(copyTv).copyFrom(tree);
+                        Assert.Equal("Acme Air", copyTv.Nodes.Cast<TreeNode>().Single().Text);
+                        Assert.Equal(new[] { "Diffusers", "Flow measuring" }, copyTv.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                        Assert.Equal(2, tv.Nodes[0].Nodes.Count);
                     }
                 });
             }

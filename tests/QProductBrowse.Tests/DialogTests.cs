@@ -9,6 +9,7 @@ using ElmeTroSrv;
 using QProductBrowse.Common;
 using CUnits = QProductBrowse.Common.CUnits;
 using QProductBrowse.Interfaces;
+using QProductBrowse.Properties;
 using QProductBrowse.QProductBrowserForm;
 using Xunit;
 
@@ -34,6 +35,51 @@ namespace QProductBrowse.Tests
             });
             Assert.True(ok);
             Assert.Contains(chosen, File.ReadAllText(QpdSrv.selectionBufferFile));
+
+            // A family without sizes is saved as the family.
+            settings.localFolder = BrowserCoreTests.catalogOf("familyOnly", 1, "");
+            Assert.True(show(settings, f =>
+            {
+                chooseFirstProduct(f, false);
+                press(f, "m_btnOk");
+            }));
+            Assert.StartsWith("family|F0|", File.ReadAllText(QpdSrv.selectionBufferFile));
+        }
+
+        // B5: OK without a saved selection selects nothing: a buffer that cannot be written shows the
+        // service's error, and a size gone from the catalog has no family to save.
+        [Fact]
+        public void okWithoutASavedSelectionSelectsNothing()
+        {
+            var settings = TestSupport.settings();
+            settings.localFolder = BrowserCoreTests.catalogOf("unsaved", 1, "size|S0|F0|code=S0\n");
+            settings.familySelectionAllowed = settings.sizeSelectionAllowed = true;
+            string buffer = Path.Combine(settings.localFolder, "selection.txt");
+            Directory.CreateDirectory(buffer);
+            try
+            {
+                Assert.False(show(settings, f =>
+                {
+                    chooseFirstProduct(f);
+                    // The click opens a message box, so it is not waited for.
+                    f.BeginInvoke(new Action(() => ((Button)f.Controls.Find("m_btnOk", true)[0]).PerformClick()));
+                    Form box = null;
+                    waitFor(f, () => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Text == Resources.DlgTopicMC)) != null);
+                    ui(box, () => { box.Close(); return 0; });
+                }));
+            }
+            finally
+            {
+                Directory.Delete(buffer);
+            }
+
+            settings.sizeSelectionAllowed = false;
+            Assert.False(show(settings, f =>
+            {
+                chooseFirstProduct(f);
+                BrowserCoreTests.catalogOf("unsaved", 1, "");
+                press(f, "m_btnOk");
+            }));
         }
 
         // B5: with size selection off a chosen size is saved as its family, and the next show restores it.
@@ -130,10 +176,10 @@ namespace QProductBrowse.Tests
         }
 
         /// <summary>
-        /// Opens the first leaf of the tree; the list selects its first product, a family with
-        /// sizes, and the first size of it.
+        /// Opens the first leaf of the tree; the list selects its first product, a family, and the
+        /// first size of it when it has sizes.
         /// </summary>
-        static void chooseFirstProduct(frmMain f)
+        static void chooseFirstProduct(frmMain f, bool withSize = true)
         {
             waitFor(f, () => tree(f).Nodes.Count > 0 && tree(f).Enabled);
             ui(f, () =>
@@ -144,7 +190,7 @@ namespace QProductBrowse.Tests
                 tree(f).SelectedNode = n;
                 return 0;
             });
-            waitFor(f, () => ((IBrowserForm)f).productSelectionControl.Enabled && selectedSize(f) != null);
+            waitFor(f, () => ((IBrowserForm)f).productSelectionControl.Enabled && (withSize ? selectedSize(f) != null : listItem(f) != null));
         }
 
         static T ui<T>(Form f, Func<T> fn)

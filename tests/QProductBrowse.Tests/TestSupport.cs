@@ -72,10 +72,10 @@ namespace QProductBrowse.Tests
         {
             Type browser = typeof(CQproductBrowser);
             browser.GetField("m_settings", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, settings);
+            browser.GetMethod("initSrv", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             CProductSearchManager.instance.activeFilter = null;
             CProductSearchManager.instance.commonFilter = settings.contentFilter;
             CQproductBrowser.registerProductSearcher(CProductSearchManager.instance.productSearcher);
-            browser.GetMethod("initSrv", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 
             threads = CThreadManager.instance;
             threads.errorMessage += txt => { lock (errors) errors.Add(txt); messageArrived.Set(); };

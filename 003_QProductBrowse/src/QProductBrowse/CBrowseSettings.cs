@@ -116,11 +116,8 @@ namespace QProductBrowse
         // Manufacturer filter
         if (!string.IsNullOrEmpty(manufacturerFilter))
         {
-          // This appends to the stored property itself, so every read adds another
-          // ",General,Generic"; "A" becomes "A,General,Generic" on the first read and
-          // "A,General,Generic,General,Generic" on the second.
-          manufacturerFilter += ",General,Generic"; //include generic families and manufacturers
-          psf.manufacturer = manufacturerFilter;
+          // "A" gives the filter "A,General,Generic"; the stored property stays "A".
+          psf.manufacturer = manufacturerFilter + ",General,Generic"; //include generic families and manufacturers
         }
         
         // Attribute filters

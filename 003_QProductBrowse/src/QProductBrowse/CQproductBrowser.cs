@@ -25,14 +25,15 @@ namespace QProductBrowse {
 
 			m_settings = settings;
 
+			// The service must be initialised before the searcher is registered and the dialog
+			// factory runs, because initSrv may fill in the local folder, web folder and useCloud
+			// in the settings that the searcher takes and the dialog then shows.
+			initSrv();
+
 			CProductSearchManager.instance.activeFilter = null;
 			CProductSearchManager.instance.commonFilter = m_settings.contentFilter;
 			registerProductSearcher( CProductSearchManager.instance.productSearcher);
 			
-			// The service must be initialised before the dialog factory runs, because initSrv may
-			// fill in the local folder, web folder and useCloud in the settings that the dialog
-			// then shows.
-			initSrv();
 			var browser = CBrowserDialogFactory.createBrowserDialog();
 			browser.settingsUpdated += onSettingsChange;
 			var result = browser.showDialog( settings);

@@ -98,8 +98,7 @@ namespace QProductBrowse
             double dOur; 
             double dOth;
             // The variable names are crossed: dOur holds the other item's value. So both checks
-            // subtract the other value from this one, giving ascending order; for "10" and "2.5"
-            // the result is (int)7.5 = 7.
+            // compare this value with the other one, giving ascending order; "10" and "2.5" give 1.
             bool parServOur = double.TryParse(Othername, out dOur);
             bool parServOth = double.TryParse(Ourname, out dOth);
             
@@ -108,9 +107,7 @@ namespace QProductBrowse
             { 
                 if(parServOth)
                 {
-                    // Truncation to int makes values closer than 1 compare as equal, for example
-                    // 2.3 and 2.7.
-                    return (int)(dOth - dOur);
+                    return dOth.CompareTo(dOur);
                 }
             }
             

@@ -59,8 +59,8 @@ namespace QProductProperties {
 
 			InitializeComponent();
 			m_productView.mainSplit.Orientation = Orientation.Vertical;
-			// This leaves 30 pixels below the splitter. For example, a Panel1 height of 400 gives
-			// a distance of 370.
+			// Left of the splitter, the view is 30 pixels narrower than the panel is high. For
+			// example, a Panel1 height of 400 gives a distance of 370.
 			m_productView.mainSplit.SplitterDistance = m_splitMain.Panel1.Size.Height-30;
         }
 

@@ -41,7 +41,7 @@ namespace QProductProperties
 			bool allowSizeChange, bool hideDiagram=false) {
 
 			if(string.IsNullOrEmpty(familyId)) {
-				throw new ArgumentException("Family ID must be given", familyId);
+				throw new ArgumentException("Family ID must be given", "familyId");
 			}
 
 			// The shared searcher is set to this part class, qmodel version and UI language before
@@ -87,7 +87,7 @@ namespace QProductProperties
 			bool hideDiagram = false) {
 
 			if(string.IsNullOrEmpty(sizeId)) {
-				throw new ArgumentException("Size ID must be given", sizeId);
+				throw new ArgumentException("Size ID must be given", "sizeId");
 			}
 
 			initPs(pcId, qmdMaxVer);
@@ -112,7 +112,7 @@ namespace QProductProperties
 			CProcessInfo prInfo, bool hideDiagram = false) {
 			
 			if(string.IsNullOrEmpty(sizeId)) {
-				throw new ArgumentException("Size ID must be given", sizeId);
+				throw new ArgumentException("Size ID must be given", "sizeId");
 			}
 
 			initPs(pcId, qmdMaxVer);
@@ -215,6 +215,7 @@ namespace QProductProperties
 				if(sizesInited && pfs.ShowDialog() == DialogResult.OK) {
 					// fetch selected sizeId and connection size
 					CProductSearchItem psi = pfs.selectedSize.productItem;
+					pfs.Dispose();
 					sizeId = CProductItemUtils.productId(psi);
 					// A fresh instance is supplied so the searcher has an object to fill with the
 					// chosen size's connection.
@@ -225,6 +226,7 @@ namespace QProductProperties
 					return true;
 				}
 				else {
+					pfs.Dispose();
 					return false; //no size was selected
 				}
 			}
@@ -238,6 +240,7 @@ namespace QProductProperties
 					// This owner overload is Form's own, so the init check in
 					// CProductForm.ShowDialog does not apply. The dialog result is not read.
 					pf.ShowDialog(owner);
+					pf.Dispose();
 				}
 				else {
 					return false;
@@ -263,6 +266,7 @@ namespace QProductProperties
 			if(pf.init(ppi)) {
 				// Returns true after the dialog closes regardless of how it was closed.
 				pf.ShowDialog();
+				pf.Dispose();
 			}
 			else {
 				return false;

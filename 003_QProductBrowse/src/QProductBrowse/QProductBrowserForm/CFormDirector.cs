@@ -139,30 +139,31 @@ namespace QProductBrowse.QProductBrowserForm
                     {
                         ret = CProductSearchManager.instance.productSearcher.saveFamilyToSelectionBuffer(ref psiSave);
                     }
-                }
-                // This runs for every item that reaches this branch, including families, and its
-                // result replaces that of the family save.
-                if (psiSave != null)
+                    // Any other item is saved as a size.
+                    else
 					ret = CProductSearchManager.instance.productSearcher.saveSizeToSelectionBuffer(ref psiSave);
+                }
             }
             if (psiSave != null)
             {
-                selectedProductId = psiSave.id;
-                // Telemetry is sent only after a successful save.
+                // The product id and telemetry follow only a successful save; a failed save is
+                // shown and leaves the dialog without a selection.
                 if (ret)
                 {
+                    selectedProductId = psiSave.id;
                     sendTelemetry(psiSave);
                 }
                 else
                 {
                     string err = "";
                     CProductSearchManager.instance.productSearcher.getLastError(ref err);
+                    MessageBox.Show(err, Properties.Resources.DlgTopicMC, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-            }
 
-            // Stored per part class; startUpInit reads it back to preselect the item the next time
-            // the dialog opens.
-            m_lastSelection[psiSave.pcId()] = m_frmBrowser.productListControl.selectedItem.productItem;
+                // Stored per part class; startUpInit reads it back to preselect the item the next
+                // time the dialog opens.
+                m_lastSelection[psiSave.pcId()] = m_frmBrowser.productListControl.selectedItem.productItem;
+            }
         }
 
         public void handleClosing()
@@ -440,7 +441,7 @@ namespace QProductBrowse.QProductBrowserForm
 
                 m_frmBrowser.partClassControl.Items.Add(pcId, isChecked);
             }
-            m_frmBrowser.partClassControl.SelectedItem = m_settings.partClassIds[0];
+            m_frmBrowser.partClassControl.SelectedItem = (partClassId)m_settings.partClassIds[0];
             m_frmBrowser.partClassControl.TopIndex = m_frmBrowser.partClassControl.SelectedIndex;
 
             m_frmBrowser.MarketAreaControl.DataSource = m_settings.marketAreaNames;
@@ -596,6 +597,7 @@ namespace QProductBrowse.QProductBrowserForm
             if (m_frmBrowser.mainForm.InvokeRequired)
             {
                 m_frmBrowser.mainForm.Invoke(new stringHandler(showStatus), msgStr);
+                return;
             }
             m_frmBrowser.setStatusText(msgStr);
         }
@@ -605,6 +607,7 @@ namespace QProductBrowse.QProductBrowserForm
             if (m_frmBrowser.mainForm.InvokeRequired)
             {
                 m_frmBrowser.mainForm.Invoke(new stringHandler(showError), errStr);
+                return;
             }
 
             m_frmBrowser.setStatusText(errStr);

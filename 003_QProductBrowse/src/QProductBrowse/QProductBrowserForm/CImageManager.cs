@@ -66,6 +66,8 @@ namespace QProductBrowse.QProductBrowserForm
                 return;
             }
 
+            // The loader thread adds while the UI thread reads in SetFromCache.
+            lock (m_ImgCache)
             try
             {
                 // Add throws on a duplicate key; the catch then replaces the existing entry, so a
@@ -212,6 +214,7 @@ namespace QProductBrowse.QProductBrowserForm
             // later deletes these files.
             imgPath = Path.Combine(Instance.ImgFolder, Path.GetRandomFileName() + ".png");
             pic.Save(imgPath);
+            pic.Dispose();
 
             Instance.AddImageToCache(pItem.Model.productItem.id, imgPath);
 
@@ -224,6 +227,7 @@ namespace QProductBrowse.QProductBrowserForm
         private bool SetFromCache(CListItemVM pItem)
         {
             string path = "";
+            lock (m_ImgCache)
             if (!m_ImgCache.TryGetValue(pItem.Model.productItem.id, out path))
             {
                 return false;

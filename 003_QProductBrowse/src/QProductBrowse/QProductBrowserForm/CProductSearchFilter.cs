@@ -161,8 +161,6 @@ namespace QProductBrowse.QProductBrowserForm {
 			addCriteria( ps, searchCriteriaId.QR_QV);
 			addCriteria( ps, searchCriteriaId.QR_QVO);
 
-			addCriteria( ps, searchCriteriaId.ED_IP);
-
 			addCriteria( ps, searchCriteriaId.QR_DP);
 			addCriteria( ps, searchCriteriaId.QR_DPO);
 

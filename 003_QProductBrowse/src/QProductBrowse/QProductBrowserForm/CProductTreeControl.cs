@@ -47,7 +47,7 @@ namespace QProductBrowse.QProductBrowserForm {
 		} //addNode
 
 		public void copyFrom( IBrowseControl ctrl) {
-			foreach( TreeNode node in m_tv.Nodes) {
+			foreach( TreeNode node in (ctrl as CProductTreeControl).m_tv.Nodes) {
 				var p = new CProductTreeNode();
 				p.copyFrom( node as IProductBrowseItem);
 				m_tv.Nodes.Add( p);

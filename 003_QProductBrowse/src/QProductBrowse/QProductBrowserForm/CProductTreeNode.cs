@@ -122,9 +122,9 @@ namespace QProductBrowse.QProductBrowserForm {
 
 		public void combineNode( IProductBrowseItem node) {
 			var bi = node as CProductTreeNode;
-			// This goes through the argument's Nodes while addSubNode may move those same nodes
-			// into this tree.
-			foreach( CProductTreeNode n in bi.Nodes) {
+			// Each of the argument's nodes leaves it before addSubNode moves it into this tree.
+			foreach( CProductTreeNode n in bi.Nodes.Cast<CProductTreeNode>().ToArray()) {
+				n.Remove();
 				addSubNode( n);
 			}
 		}
@@ -133,8 +133,10 @@ namespace QProductBrowse.QProductBrowserForm {
 			var nd = pi as CProductTreeNode;
 			m_psItem = nd.m_psItem;
 			this.draft = nd.draft;
+			this.Text = nd.Text;
+			this.Name = nd.Name;
 
-			foreach( TreeNode n in Nodes) {
+			foreach( TreeNode n in nd.Nodes) {
 				var p = new CProductTreeNode();
 				p.copyFrom( n as IProductBrowseItem);
 				Nodes.Add( p);

@@ -87,25 +87,29 @@ namespace QProductBrowse.QProductBrowserForm.QProductBrowseThreading
     public void startOperation(MethodInvoker deleg)
     {
       // The callback fields are not cleared between runs, so an old delegate stays set until it is
-      // replaced.
+      // replaced. The old thread is stopped first, so it never hands its results to the new one.
+      checkThreadRunning();
       m_methodInvoker = deleg;
       startOperation();
     }
 
     public void startOperation(psItemsHandler deleg)
     {
+      checkThreadRunning();
       m_fetchCallback = deleg;
       startOperation();
     }
 
     public void startOperation(object obj, psItemsHandler deleg)
     {
+      checkThreadRunning();
       m_fetchCallback = deleg;
       startOperation(obj);
     }
 
     public void startOperation(object obj, EventHandler deleg)
     {
+      checkThreadRunning();
       m_callback = deleg;
       startOperation(obj);
     }

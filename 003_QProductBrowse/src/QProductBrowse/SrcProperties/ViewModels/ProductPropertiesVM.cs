@@ -254,7 +254,7 @@ namespace QProductBrowse.SrcProperties.ViewModels
             }
             
             // Old views are disposed to end their static-event subscriptions.
-            if (!m_firstRun && Processes != null)
+            if (Processes != null)
             {
                 foreach (ProductProcessVM spvm in Processes)
                 {
@@ -282,19 +282,13 @@ namespace QProductBrowse.SrcProperties.ViewModels
         }
 
         /// <summary>
-        /// Only turns flags on. They are cleared only by the parameterless init.
+        /// The links of the model shown; one it does not have is hidden.
         /// </summary>
         private void initLinkVisibilities()
         {
-            if (m_model.hasWebLink)
-            {
-                WebLinkVisible = true;
-            }
+            WebLinkVisible = m_model.hasWebLink;
 
-            if (m_model.hasDesignSoftware)
-            {
-                DesignSoftwareVisible = true;
-            }
+            DesignSoftwareVisible = m_model.hasDesignSoftware;
         }
     }
 }
