@@ -5,7 +5,7 @@ namespace CLI
         /// <summary>
         /// Frees the native item when this object allocated it, once: the pointer is cleared.
         /// </summary>
-        private void nvr()
+        private void ReleaseItem()
         {
             if (m_bMasterInstance && m_pItem != null)
             {
@@ -18,7 +18,7 @@ namespace CLI
 
     public unsafe partial class IfcRootInstance
     {
-        private void nvt()
+        private void ReleaseInstance()
         {
             if (m_bMasterInstance && m_pRootInstance != null)
             {
@@ -30,7 +30,7 @@ namespace CLI
 
     public unsafe partial class IfcRootEntity
     {
-        private void nvv()
+        private void ReleaseEntity()
         {
             if (m_bMasterInstance && m_pRootEntity != null)
             {

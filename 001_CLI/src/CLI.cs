@@ -24,7 +24,7 @@ namespace CLI
             Native.P21Item* pItem = (Native.P21Item*)Module1.@new(288u);
             try
             {
-                m_pItem = ((pItem == null) ? null : Module1.jyb(pItem, item));
+                m_pItem = ((pItem == null) ? null : Module1.ConstructP21Item(pItem, item));
             }
             catch
             {
@@ -46,15 +46,15 @@ namespace CLI
 
         public string at(int i)
         {
-            return new string(Module1.jyf(m_pItem, i));
+            return new string(Module1.P21ItemAt(m_pItem, i));
         }
 
         /// <summary>
-        /// nvr runs whether or not disposing is true.
+        /// ReleaseItem runs whether or not disposing is true.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
-            nvr();
+            ReleaseItem();
         }
 
         public void Dispose()
@@ -82,17 +82,17 @@ namespace CLI
 
         public string getData()
         {
-            return new string(Module1.ljd(m_pRootInstance));
+            return new string(Module1.IfcRootInstanceData(m_pRootInstance));
         }
 
         public bool @is(IFC_PartInstType enType)
         {
-            return Module1.ljc(m_pRootInstance, (Native.IFC_PartInstType)enType);
+            return Module1.IfcRootInstanceIs(m_pRootInstance, (Native.IFC_PartInstType)enType);
         }
 
         protected virtual void Dispose(bool disposing)
         {
-            nvt();
+            ReleaseInstance();
         }
 
         public void Dispose()
@@ -116,8 +116,8 @@ namespace CLI
         public bool isValid()
         {
             Native.IfcRootEntity* pRootEntity = m_pRootEntity;
-            // The null check comes first, so kne never receives a null pointer.
-            return pRootEntity != null && Module1.kne(pRootEntity);
+            // The null check comes first, so IfcRootEntityIsValid never receives a null pointer.
+            return pRootEntity != null && Module1.IfcRootEntityIsValid(pRootEntity);
         }
 
         public Native.IfcRootEntity* getPtr()
@@ -135,8 +135,8 @@ namespace CLI
         }
 
         /// <summary>
-        /// Allocates a 36-byte native entity that this object owns. If kna throws, the block is
-        /// freed and the exception rethrown.
+        /// Allocates a 36-byte native entity that this object owns. If ConstructIfcRootEntity throws,
+        /// the block is freed and the exception rethrown.
         /// </summary>
         public IfcRootEntity()
         {
@@ -145,7 +145,7 @@ namespace CLI
             Native.IfcRootEntity* pRootEntity = (Native.IfcRootEntity*)Module1.@new(36u);
             try
             {
-                m_pRootEntity = ((pRootEntity == null) ? null : Module1.kna(pRootEntity));
+                m_pRootEntity = ((pRootEntity == null) ? null : Module1.ConstructIfcRootEntity(pRootEntity));
             }
             catch
             {
@@ -156,22 +156,22 @@ namespace CLI
 
         public string getErrorString()
         {
-            return new string(Module1.mph(m_pRootEntity));
+            return new string(Module1.IfcRootEntityErrorString(m_pRootEntity));
         }
 
         public uint getInstanceNum()
         {
-            return Module1.knd(m_pRootEntity);
+            return Module1.IfcRootEntityInstanceNum(m_pRootEntity);
         }
 
         public IFC_PartInstType getType()
         {
-            return (IFC_PartInstType)Module1.kng(m_pRootEntity);
+            return (IFC_PartInstType)Module1.IfcRootEntityType(m_pRootEntity);
         }
 
         protected virtual void Dispose(bool disposing)
         {
-            nvv();
+            ReleaseEntity();
         }
 
         public void Dispose()

@@ -249,8 +249,6 @@ partial class Module1
         }
     }
 
-    static internal unsafe sbyte* strchr(sbyte* _Str, int _Ch) => ogk(_Str, _Ch);
-
     static internal unsafe sbyte* strstr(sbyte* _Str, sbyte* _SubStr) => ogl(_Str, _SubStr);
 
     static internal unsafe sbyte* TCSINC(sbyte* _s1) => (sbyte*)_mbsinc((byte*)_s1);

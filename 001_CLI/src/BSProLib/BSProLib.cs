@@ -4,7 +4,7 @@ namespace BSProLib
 {
     /// <summary>
     /// One P21 item, 288 bytes: +0 unused, +4 the 24-byte std.InstanceList of its parts,
-    /// +28 the item text (260 bytes). Built by Module1.jyb; Module1.DestroyP21Item frees its parts.
+    /// +28 the item text (260 bytes). Built by Module1.ConstructP21Item; Module1.DestroyP21Item frees its parts.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 288)]
     public struct P21Item
@@ -12,7 +12,7 @@ namespace BSProLib
     }
 
     /// <summary>
-    /// 36 bytes, built by Module1.kna.
+    /// 36 bytes, built by Module1.ConstructIfcRootEntity.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 36)]
     public unsafe struct IfcRootEntity

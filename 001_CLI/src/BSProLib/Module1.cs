@@ -42,7 +42,7 @@ internal unsafe partial class Module1
     /// The P21Item constructor. It keeps the text at +28 (cut to 259 characters) and splits the
     /// whole item into its parts, see splitParts.
     /// </summary>
-    static internal unsafe Native.P21Item* jyb(Native.P21Item* self, sbyte* pszItem)
+    static internal unsafe Native.P21Item* ConstructP21Item(Native.P21Item* self, sbyte* pszItem)
     {
         *(int*)self = 0;
         uint length = strlen(pszItem);
@@ -114,7 +114,7 @@ internal unsafe partial class Module1
         part->m_pszText = text;
     }
 
-    static internal unsafe sbyte* jyf(Native.P21Item* self, int i)
+    static internal unsafe sbyte* P21ItemAt(Native.P21Item* self, int i)
     {
         std.InstanceRecord* first = ((std.InstanceList*)((byte*)self + 4))->m_pFirst;
         return ((std.InstanceRecord*)((byte*)first + i * 28))->m_pszText;
@@ -123,7 +123,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Frees the parts and their records, and empties the list so a second call does nothing.
     /// </summary>
-    static internal unsafe void jpy(std.InstanceList* self)
+    static internal unsafe void TidyInstanceList(std.InstanceList* self)
     {
         int count = (self->_Mylast - self->_Myfirst) / 28;
         for (int i = 0; i < count; i++)
@@ -136,7 +136,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestroyP21Item(Native.P21Item* _Ptr)
     {
-        jpy((std.InstanceList*)((byte*)_Ptr + 4));
+        TidyInstanceList((std.InstanceList*)((byte*)_Ptr + 4));
     }
 
     /// <summary>
@@ -213,14 +213,14 @@ internal unsafe partial class Module1
     /// </summary>
     static internal unsafe int find_ch(sbyte* pszBuffer, sbyte ch, int nStart)
     {
-        sbyte* found = ogk(pszBuffer + nStart, (int)ch);
+        sbyte* found = strchr(pszBuffer + nStart, ch);
         return found == null ? -1 : (int)(found - pszBuffer);
     }
 
     /// <summary>
     /// The entity constructor: no instance number, type unknown, not valid, no error text.
     /// </summary>
-    static internal unsafe Native.IfcRootEntity* kna(Native.IfcRootEntity* self)
+    static internal unsafe Native.IfcRootEntity* ConstructIfcRootEntity(Native.IfcRootEntity* self)
     {
         self->m_nInstanceNum = 0u;
         self->m_enType = (Native.IFC_PartInstType)CLI.IFC_PartInstType.IFC__Unknown;
@@ -230,20 +230,20 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    static internal unsafe bool kne(Native.IfcRootEntity* self) => self->m_bValid;
+    static internal unsafe bool IfcRootEntityIsValid(Native.IfcRootEntity* self) => self->m_bValid;
 
-    static internal unsafe uint knd(Native.IfcRootEntity* self) => self->m_nInstanceNum;
+    static internal unsafe uint IfcRootEntityInstanceNum(Native.IfcRootEntity* self) => self->m_nInstanceNum;
 
-    static internal unsafe Native.IFC_PartInstType kng(Native.IfcRootEntity* self) => self->m_enType;
+    static internal unsafe Native.IFC_PartInstType IfcRootEntityType(Native.IfcRootEntity* self) => self->m_enType;
 
-    static internal unsafe sbyte* mph(Native.IfcRootEntity* self) => self->m_szError;
+    static internal unsafe sbyte* IfcRootEntityErrorString(Native.IfcRootEntity* self) => self->m_szError;
 
-    static internal unsafe sbyte* ljd(Native.IfcRootInstance* self) => self->m_pszData;
+    static internal unsafe sbyte* IfcRootInstanceData(Native.IfcRootInstance* self) => self->m_pszData;
 
     [return: MarshalAs(UnmanagedType.U1)]
-    static internal unsafe bool ljc(Native.IfcRootInstance* self, Native.IFC_PartInstType enType) => self->m_enType == enType;
+    static internal unsafe bool IfcRootInstanceIs(Native.IfcRootInstance* self, Native.IFC_PartInstType enType) => self->m_enType == enType;
 
-    static internal unsafe sbyte* ogk(sbyte* _Str, int _Ch)
+    static internal unsafe sbyte* strchr(sbyte* _Str, int _Ch)
     {
         for (; *_Str != (sbyte)_Ch; _Str++)
         {
