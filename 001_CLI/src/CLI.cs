@@ -41,7 +41,7 @@ namespace CLI
             std.InstanceList* list = (std.InstanceList*)((byte*)m_pItem + 4);
             // Element count is the byte distance between the pointers at offsets 16 and 12,
             // divided by the 28-byte stride. Example: 84 bytes gives 3.
-            return (*(int*)((byte*)list + 16) - *(int*)((byte*)list + 12)) / 28;
+            return (list->_Mylast - list->_Myfirst) / 28;
         }
 
         public string at(int i)
@@ -115,9 +115,8 @@ namespace CLI
 
         public bool isValid()
         {
-            Native.IfcRootEntity* pRootEntity = m_pRootEntity;
             // The null check comes first, so IfcRootEntityIsValid never receives a null pointer.
-            return pRootEntity != null && Module1.IfcRootEntityIsValid(pRootEntity);
+            return m_pRootEntity != null && Module1.IfcRootEntityIsValid(m_pRootEntity);
         }
 
         public Native.IfcRootEntity* getPtr()

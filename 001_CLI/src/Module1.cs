@@ -329,17 +329,14 @@ internal partial class Module1 {
     /// Same as StringToLPCTSTR, but the buffer is UTF-16 and must be released with FreeLPCTWSTR.
     /// </summary>
     internal static unsafe char* StringToLPCTWSTR(string strString) {
-        bool expected = true;
-        if (string.IsNullOrEmpty(strString) == expected) {
+        if (string.IsNullOrEmpty(strString)) {
             strString = "-";
         }
-        System.IntPtr intPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(strString);
-        return (char*)intPtr.ToPointer();
+        return (char*)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(strString).ToPointer();
     }
 
     internal static unsafe void FreeLPCTWSTR(char* lpwszString) {
-        System.IntPtr intPtr = new System.IntPtr(lpwszString);
-        System.Runtime.InteropServices.Marshal.FreeHGlobal(intPtr);
+        System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(lpwszString));
     }
 
     internal static unsafe std.ht* jhb(std.ht* item) {

@@ -25,17 +25,14 @@ internal unsafe partial class Module1
     /// and must be released with FreeLPCTSTR.
     /// </summary>
     internal static unsafe sbyte* StringToLPCTSTR(string strString) {
-        bool expected = true;
-        if (string.IsNullOrEmpty(strString) == expected) {
+        if (string.IsNullOrEmpty(strString)) {
             strString = "-";
         }
-        System.IntPtr intPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(strString);
-        return (sbyte*)intPtr.ToPointer();
+        return (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(strString).ToPointer();
     }
 
     internal static unsafe void FreeLPCTSTR(sbyte* lpszString) {
-        System.IntPtr intPtr = new System.IntPtr(lpszString);
-        System.Runtime.InteropServices.Marshal.FreeHGlobal(intPtr);
+        System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(lpszString));
     }
 
     /// <summary>
@@ -49,7 +46,7 @@ internal unsafe partial class Module1
         if (length > 259u)
             length = 259u;
         sbyte* text = P21ItemText(self);
-        memmove((void*)text, (void*)pszItem, length);
+        memmove(text, pszItem, length);
         text[length] = 0;
         int parts = splitParts(pszItem, null);
         std.InstanceRecord* first = (std.InstanceRecord*)@new((uint)(parts * 28));
@@ -108,7 +105,7 @@ internal unsafe partial class Module1
     static internal unsafe void setPart(std.InstanceRecord* part, sbyte* pszText, int length)
     {
         sbyte* text = (sbyte*)@new((uint)length + 1u);
-        memmove((void*)text, (void*)pszText, (uint)length);
+        memmove(text, pszText, (uint)length);
         text[length] = 0;
         removeSpaces(text);
         part->m_pszText = text;
@@ -196,7 +193,7 @@ internal unsafe partial class Module1
                 cur = (sbyte*)_mbsinc((byte*)cur);
             } while (!firstOneOnly && *cur == ch);
             if (cur != pszData)
-                memmove((void*)pszData, (void*)cur, strlen(cur) + 1u);
+                memmove(pszData, cur, strlen(cur) + 1u);
         }
     }
 
