@@ -26,7 +26,7 @@ namespace CLI
 
 		private void Destroy()
 		{
-			laa();
+			ReleaseInstance();
 		}
 
 		protected unsafe Native.IfcRootInstance* getPtr()
@@ -50,13 +50,13 @@ namespace CLI
 		public unsafe bool @is(IFC_PartInstType enType)
 		{
 			// The cast keeps the numeric value, so both enums must keep matching values.
-			return Module1.kqe(m_pRootInstance, (Native.IFC_PartInstType)enType);
+			return Module1.IfcRootInstanceIs(m_pRootInstance, (Native.IFC_PartInstType)enType);
 		}
 
 		public unsafe string getData()
 		{
 			// Copies a null-terminated native character buffer into a managed string.
-			return new string(Module1.kqf(m_pRootInstance));
+			return new string(Module1.IfcRootInstanceData(m_pRootInstance));
 		}
 	}
 }

@@ -666,11 +666,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe sbyte* StringToLPCTSTR(string strString)
     {
-      bool nullOrEmtpy = string.IsNullOrEmpty(strString);
-      if (nullOrEmtpy)
+      if (string.IsNullOrEmpty(strString))
         strString = "-";
-      var p = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(strString);
-      return (sbyte*) p.ToPointer();
+      return (sbyte*) System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(strString).ToPointer();
     }
 
     /// <summary>
@@ -680,11 +678,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe char* StringToLPCTWSTR(string strString)
     {
-      bool nullOrEmtpy = string.IsNullOrEmpty(strString);
-      if (nullOrEmtpy)
+      if (string.IsNullOrEmpty(strString))
         strString = "-";
-      var p = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(strString);
-      return (char*) p.ToPointer();
+      return (char*) System.Runtime.InteropServices.Marshal.StringToHGlobalUni(strString).ToPointer();
     }
 
     /// <summary>
@@ -692,14 +688,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void FreeLPCTSTR(sbyte* lpszString)
     {
-      System.IntPtr int_pstr = new System.IntPtr(lpszString);
-      System.Runtime.InteropServices.Marshal.FreeHGlobal(int_pstr);
+      System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(lpszString));
     }
 
     internal static unsafe void FreeLPCTWSTR(char* lpwszString)
     {
-      System.IntPtr int_pstr = new System.IntPtr(lpwszString);
-      System.Runtime.InteropServices.Marshal.FreeHGlobal(int_pstr);
+      System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(lpwszString));
     }
 
     /// <summary>
