@@ -1,24 +1,23 @@
-using CLI;
+using Native = BSProLib;
 
 namespace CLI
 {
     using System;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
-    using System.Security;
 
 public partial class IfcRootInstance : IDisposable
 {
-	protected unsafe global::CLI.Native.IfcRootInstance* m_pRootInstance;
+	protected unsafe Native.IfcRootInstance* m_pRootInstance;
 
 	protected bool m_bMasterInstance;
 
-	protected unsafe global::CLI.Native.IfcRootInstance* getPtr()
+	protected unsafe Native.IfcRootInstance* getPtr()
 	{
 		return m_pRootInstance;
 	}
 
-	public unsafe IfcRootInstance(global::CLI.Native.IfcRootInstance* pInstance)
+	public unsafe IfcRootInstance(Native.IfcRootInstance* pInstance)
 	{
 		m_pRootInstance = pInstance;
 		m_bMasterInstance = false;
@@ -31,14 +30,14 @@ public partial class IfcRootInstance : IDisposable
 
 	public unsafe string getData()
 	{
-		return new string(NativeMethods.GetData(m_pRootInstance));
+		return new string(Module1.IfcRootInstanceData(m_pRootInstance));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe bool @is(IFC_PartInstType enType)
 	{
 		// The cast assumes the managed and native part-type enums use the same numeric values.
-		return NativeMethods.IsType(m_pRootInstance, (global::CLI.Native.IFC_PartInstType)enType);
+		return Module1.IfcRootInstanceIs(m_pRootInstance, (Native.IFC_PartInstType)enType);
 	}
 
 	[HandleProcessCorruptedStateExceptions]
