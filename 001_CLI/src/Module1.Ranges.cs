@@ -262,9 +262,9 @@ partial class Module1
 
     static internal unsafe int DeleteFile(sbyte* lpFileName) => DeleteFileA(lpFileName);
 
-    static internal unsafe tm* jpi(long* _Time) => _localtime64(_Time);
+    static internal unsafe tm* localtime(long* _Time) => _localtime64(_Time);
 
-    static internal unsafe long jpj(long* _Time) => _time64(_Time);
+    static internal unsafe long time(long* _Time) => _time64(_Time);
 
     /// <summary>
     /// Counts elements from first up to the end of storage at offset 20, in 28-byte steps. Example:
