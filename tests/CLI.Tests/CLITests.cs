@@ -20,7 +20,7 @@ namespace CLI.Tests
         }
 
         [Fact]
-        public void L1_item_splits_into_parts_and_frees_once()
+        public void item_splits_into_parts_and_frees_once()
         {
             IfcItem item = new IfcItem("#12=IFCCARTESIANPOINT((0.,1.,2.));");
             Assert.Equal(1, item.count());
@@ -30,7 +30,7 @@ namespace CLI.Tests
         }
 
         [Fact]
-        public void L2_entity_starts_unknown_and_wrappers_do_not_own_it()
+        public void entity_starts_unknown_and_wrappers_do_not_own_it()
         {
             IfcCartesianPoint point = new IfcCartesianPoint();
             Assert.False(point.isNull());
@@ -47,7 +47,7 @@ namespace CLI.Tests
         }
 
         [Fact]
-        public void L3_instance_gives_its_data_and_type()
+        public void instance_gives_its_data_and_type()
         {
             Native.IfcRootInstance native;
             native.m_enType = (Native.IFC_PartInstType)IFC_PartInstType.IFC_Direction;
@@ -62,7 +62,7 @@ namespace CLI.Tests
         }
 
         [Fact]
-        public void L4_point_and_vector_copy_the_coordinates()
+        public void point_and_vector_copy_the_coordinates()
         {
             Native.Point p = new Native.Point { x = 1, y = 2, z = 3 };
             Native.Vector v = new Native.Vector { x = 0, y = 0, z = -1 };
