@@ -59,7 +59,7 @@ namespace QProductProperties {
 				return checkTools(out wl, out ds) && ds;
 			}
 		}
-		public List<CPropertySizeListITem> sizes {
+		public List<CPropertySizeListItem> sizes {
 			get {
 				load();
 				return m_sizes;
@@ -99,12 +99,12 @@ namespace QProductProperties {
 				}
 			}
 
-			List<CPropertySizeListITem> sizes = new List<CPropertySizeListITem>();
+			List<CPropertySizeListItem> sizes = new List<CPropertySizeListItem>();
 			CProductSearchItem[] subNodes = {};
 			if(family != null && family.isProductFamily()) {
 				ps.getSubNodesOf(ref family, ref subNodes);
 				foreach(CProductSearchItem s in subNodes) {
-					sizes.Add(new CPropertySizeListITem(new CSizeListItem(s)));
+					sizes.Add(new CPropertySizeListItem(new CSizeListItem(s)));
 				}
 			}
 
@@ -135,6 +135,6 @@ namespace QProductProperties {
 		private CProcessInfo m_prInfo;
 		private CProductSearchItem m_psi;
 		private CProductProcessInfo m_processInfo;
-		private List<CPropertySizeListITem> m_sizes;
+		private List<CPropertySizeListItem> m_sizes;
 	}
 }

@@ -184,7 +184,7 @@ namespace QProductProperties
 			}
 			// A new wrapper is created per selection and fetches the properties from the searcher
 			// again.
-			CPropertySizeListITem psli = new CPropertySizeListITem(pli);
+			CPropertySizeListItem psli = new CPropertySizeListItem(pli);
 			m_productView.propertyGrid.SelectedObject = psli; // should affect diagram
 		}
 	}

@@ -15,7 +15,7 @@ namespace QProductBrowse.Interfaces
 
         bool hasDesignSoftware { get; }
 
-        List<CPropertySizeListITem> sizes { get; }
+        List<CPropertySizeListItem> sizes { get; }
 
         bool hasSoundData(processId pr);
     }

@@ -4,7 +4,7 @@ namespace QProductProperties {
 	//
 	// Process facts of a size list item
 	//
-	partial class CPropertySizeListITem {
+	partial class CPropertySizeListItem {
 		public bool hasSoundData(processId pr) {
 			return processInfo.flowProduct.hasSoundData(pr);
 		}

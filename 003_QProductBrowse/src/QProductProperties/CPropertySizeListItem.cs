@@ -9,14 +9,14 @@ namespace QProductProperties {
 	//
 	// Wrapper for CSizeListItem with selected properties handling
 	//
-	partial class CPropertySizeListITem : CPropertyProduct, 
+	partial class CPropertySizeListItem : CPropertyProduct, 
 		IProductListItem, IProductPropertiesItem {
 
 		// fields
 		private IProductListItem m_sListItem;
 
 		// constructor
-		public CPropertySizeListITem(IProductListItem sli) {
+		public CPropertySizeListItem(IProductListItem sli) {
 			// The wrapped item must be stored before fetchProperties runs, because fetchProperties
 			// reads productItem through it.
 			m_sListItem = sli;
@@ -103,10 +103,10 @@ namespace QProductProperties {
 			}
 		}
 
-		public List<CPropertySizeListITem> sizes {
+		public List<CPropertySizeListItem> sizes {
 			get {
 				// A size has no sub-sizes, so each read returns a new, empty list.
-				return new List<CPropertySizeListITem>();
+				return new List<CPropertySizeListItem>();
 			}
 		}
 
