@@ -21,7 +21,7 @@ namespace QProductBrowse.SrcProperties.ViewModels
         /// Re-entrancy guard. While nonzero, refreshDiagrams, refreshDiagramsAdjusted and the
         /// AlternativeFlowInUseChanged handler return at once.
         /// </summary>
-        private short slefChange = 0;
+        private short selfChange = 0;
 
         /// <summary>
         /// Holds a copy of the static CUnits class' data
@@ -195,7 +195,7 @@ namespace QProductBrowse.SrcProperties.ViewModels
         /// </summary>
         public void refreshDiagrams()
         {
-            if (slefChange != 0) return;
+            if (selfChange != 0) return;
 
             // The click is in pixels of the diagram at m_diagramSz, so the size must match the
             // image the user clicked.
@@ -224,7 +224,7 @@ namespace QProductBrowse.SrcProperties.ViewModels
             {
                 // Raised while setData runs, so any refresh reached from setData returns instead
                 // of recursing.
-                slefChange = 1;
+                selfChange = 1;
                 float qv, dp, ve;
                 op.getPresentationValues(out qv, out dp, out ve, processUnits);
 
@@ -236,7 +236,7 @@ namespace QProductBrowse.SrcProperties.ViewModels
                     processUnits.veToString(m_processId, ve),
                     op.adjustment.ToString("F1"),
                     op.totalSound.ToString("F0"));
-                slefChange = 0;
+                selfChange = 0;
             }
 
             if (m_diagramSz.IsEmpty == false)
@@ -259,7 +259,7 @@ namespace QProductBrowse.SrcProperties.ViewModels
         /// </summary>
         public void refreshDiagramsAdjusted()
         {
-            if (slefChange != 0) return;
+            if (selfChange != 0) return;
 
             if (m_clickX > 0 || m_clickY > 0)
             {
@@ -323,7 +323,7 @@ namespace QProductBrowse.SrcProperties.ViewModels
             try
             {
                 //Avoid updates while initializing
-                slefChange++;
+                selfChange++;
 
                 ProductDataInputVM ep = new ProductDataInputVM();
                 // This may raise the static event. The guard makes this instance ignore it, but
@@ -381,7 +381,7 @@ namespace QProductBrowse.SrcProperties.ViewModels
             }
             finally
             {
-                slefChange = 0;
+                selfChange = 0;
             }
         }
 
@@ -437,7 +437,7 @@ namespace QProductBrowse.SrcProperties.ViewModels
         /// </summary>
         private void ProductDataInputVM_AlternativeFlowInUseChanged(object sender, EventArgs e)
         {
-            if (slefChange != 0) return;
+            if (selfChange != 0) return;
 
             //Assumes that only air terminal products may use m3/h or other similar
             //airq_vunits instread of l/s. Need to change this if that is not the case.
