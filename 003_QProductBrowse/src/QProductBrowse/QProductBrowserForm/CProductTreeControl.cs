@@ -12,7 +12,7 @@ namespace QProductBrowse.QProductBrowserForm {
 
 		public CProductTreeControl( TreeView tv) {
 			m_tv = tv;
-            m_tv.AfterExpand += treeView1_AfterExpand;
+            m_tv.AfterExpand += m_tv_AfterExpand;
 			m_tv.AfterSelect += m_tv_AfterSelect;
 			// Product names may be lengthy and the treenode control is small,
 			// thus the tool tip to show the program code.
@@ -106,7 +106,7 @@ namespace QProductBrowse.QProductBrowserForm {
 
 		#region Implementation
 
-        void treeView1_AfterExpand(object sender, TreeViewEventArgs e)
+        void m_tv_AfterExpand(object sender, TreeViewEventArgs e)
         {
             var node = e.Node as CProductTreeNode;
 			if ( node == null)
@@ -117,7 +117,7 @@ namespace QProductBrowse.QProductBrowserForm {
 				createNextBrowseNode( node, false);
 				m_tv.ResumeLayout(true);
 			}
-        } //treeView1_AfterExpand
+        } //m_tv_AfterExpand
 
 		void m_tv_AfterSelect(object sender, TreeViewEventArgs e) {
 			var itmn = e.Node as CProductTreeNode;
