@@ -137,10 +137,10 @@ namespace QProductProperties
 		//
 		// Private
         //
-        private bool setProperties(CProductPropertiesItem ppi, System.Drawing.Image staticImag)
+        private bool setProperties(CProductPropertiesItem ppi, System.Drawing.Image staticImage)
         {
             m_propertiesVM.init(ppi, true);
-            m_geometryViewCtrl.display(ppi, staticImag);
+            m_geometryViewCtrl.display(ppi, staticImage);
             return true;
         }
 
