@@ -90,8 +90,7 @@ namespace QProductProperties {
 		protected void hideRightPane() {
 			// The window is shrunk to the left pane plus half the splitter. For example, a
 			// distance of 500 with a splitter width of 4 gives a width of 502.
-			Size fs = new Size(m_splitMain.SplitterDistance + m_splitMain.SplitterWidth / 2, this.Size.Height);
-			this.Size = fs;
+			this.Size = new Size(m_splitMain.SplitterDistance + m_splitMain.SplitterWidth / 2, this.Size.Height);
 			this.m_splitMain.Panel2Collapsed = true;
 		}
 		protected virtual void init() {

@@ -62,8 +62,7 @@ namespace QProductProperties
 			}
 			catch(Exception x) {
 				CCommonUtils.logException(x);
-				string msg = (QProductBrowse.Properties.Resources.Msg_UnexpectedError);
-				System.Windows.Forms.MessageBox.Show(msg, QProductBrowse.Properties.Resources.DlgTopicMC,
+				System.Windows.Forms.MessageBox.Show(QProductBrowse.Properties.Resources.Msg_UnexpectedError, QProductBrowse.Properties.Resources.DlgTopicMC,
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
@@ -153,8 +152,7 @@ namespace QProductProperties
 			}
 			catch(Exception x) {
 				CCommonUtils.logException(x);
-				string msg = (QProductBrowse.Properties.Resources.Msg_UnexpectedError);
-				System.Windows.Forms.MessageBox.Show(msg, QProductBrowse.Properties.Resources.DlgTopicMC,
+				System.Windows.Forms.MessageBox.Show(QProductBrowse.Properties.Resources.Msg_UnexpectedError, QProductBrowse.Properties.Resources.DlgTopicMC,
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
@@ -177,8 +175,7 @@ namespace QProductProperties
 			}
 			catch(Exception x) {
 				CCommonUtils.logException(x);
-				string msg = (QProductBrowse.Properties.Resources.Msg_UnexpectedError);
-				System.Windows.Forms.MessageBox.Show(msg, QProductBrowse.Properties.Resources.DlgTopicMC,
+				System.Windows.Forms.MessageBox.Show(QProductBrowse.Properties.Resources.Msg_UnexpectedError, QProductBrowse.Properties.Resources.DlgTopicMC,
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}

@@ -398,8 +398,7 @@ namespace QProductBrowse.QProductBrowserForm
 
         protected void onThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            Exception ex = new Exception("Default unhandled exception handling override", e.Exception);
-            throw ex;
+            throw new Exception("Default unhandled exception handling override", e.Exception);
         }
 
         protected void initTree()

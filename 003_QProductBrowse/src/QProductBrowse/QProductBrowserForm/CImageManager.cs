@@ -207,12 +207,11 @@ namespace QProductBrowse.QProductBrowserForm
         /// <param name="pItem"></param>
         private static void LoadFromServer(CListItemVM pItem)
         {
-            string imgPath = "";
             Image pic = GetImageFromServer(pItem.Model.productItem);
 
             // A random file name in the temp image folder keeps saves from colliding; ClearCache
             // later deletes these files.
-            imgPath = Path.Combine(Instance.ImgFolder, Path.GetRandomFileName() + ".png");
+            string imgPath = Path.Combine(Instance.ImgFolder, Path.GetRandomFileName() + ".png");
             pic.Save(imgPath);
             pic.Dispose();
 

@@ -93,8 +93,7 @@ namespace QProductBrowse.QProductBrowserForm {
 		/// </summary>
 		public string this[searchCriteriaId criteria] {
 			get {
-				searchCriteriaId sc = criteria;
-				switch ( sc)
+				switch ( criteria)
 				{
 					case searchCriteriaId.N_CODE:
 						return this.code;

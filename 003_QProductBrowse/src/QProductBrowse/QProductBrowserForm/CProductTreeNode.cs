@@ -34,8 +34,7 @@ namespace QProductBrowse.QProductBrowserForm {
 			// if the item has a tool tip, set it to the node costomized control
 			string[] strs = psItem.id.Split(';');
 			if ( strs.Length == 2) {
-				string ttt = strs[1];
-				this.ToolTipText = ttt;
+				this.ToolTipText = strs[1];
 			}
 
 
