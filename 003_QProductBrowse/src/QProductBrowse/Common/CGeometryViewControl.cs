@@ -61,7 +61,7 @@ namespace QProductBrowse.Common
             }
 
             Color c = CGeometryControl.gmBackgroundColor();
-            geom.setRenderBkgColor((short)c.R, (short)c.G, (short)c.B);
+            geom.setRenderBkgColor(c.R, c.G, c.B);
             MemoryStream m = new MemoryStream();
             if (!geom.drawPng(ref m, (short)sz.Width, (short)sz.Height))
             {

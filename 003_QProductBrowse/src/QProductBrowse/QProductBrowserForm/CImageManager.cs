@@ -174,7 +174,7 @@ namespace QProductBrowse.QProductBrowserForm
                 if (searcher.getProductGeometry(ref pPsi, ref geom)) 
                 { 
                     Color c = CGeometryControl.gmBackgroundColor(); 
-                    geom.setRenderBkgColor((short)c.R, (short)c.G, (short)c.B); 
+                    geom.setRenderBkgColor(c.R, c.G, c.B); 
                     success = geom.drawPng(ref m, (short)sz.Width, (short)sz.Height); 
                 }
                 else
