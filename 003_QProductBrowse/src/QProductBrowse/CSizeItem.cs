@@ -227,7 +227,7 @@ namespace QProductBrowse
         public void SetRootItems(List<CProductSearchItem> pItems, IProductItem pOwner)
         {
             // Modify the material Root node only if not have children.
-            bool founded = false;
+            bool found = false;
 
             // Find item corresponding to sub item
             foreach (CProductSearchItem item in pItems)
@@ -238,12 +238,12 @@ namespace QProductBrowse
                 {
                     this.Product = item;
                     this.owner = pOwner;
-                    founded = true;
+                    found = true;
                 }
             }
 
-            // remove founded item
-            if (founded)
+            // remove found item
+            if (found)
             {
                 // Matched items are removed so that later nodes do not search through them again.
                 pItems.Remove(Product);

@@ -579,11 +579,11 @@ namespace QProductBrowse.QProductBrowserForm
                 // The tree is enabled only by the final empty-array call, so it stays disabled
                 // while batches are arriving.
                 m_frmBrowser.browseControl.enabled = nodes.Length == 0;
-                foreach (var i in nodes)
+                foreach (var psi in nodes)
                 {
-                    if (i == null)
+                    if (psi == null)
                         continue;
-                    CProductTreeNode addNode = new CProductTreeNode(i);
+                    CProductTreeNode addNode = new CProductTreeNode(psi);
                     addNode.draft = true;
                     m_frmBrowser.browseControl.addNode(addNode);
                 }

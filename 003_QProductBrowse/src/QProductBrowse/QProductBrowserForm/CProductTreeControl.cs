@@ -120,9 +120,9 @@ namespace QProductBrowse.QProductBrowserForm {
         } //m_tv_AfterExpand
 
 		void m_tv_AfterSelect(object sender, TreeViewEventArgs e) {
-			var itmn = e.Node as CProductTreeNode;
-			if (( itmn != null) && itmn.draft) {
-				createNextBrowseNode( itmn, false);
+			var node = e.Node as CProductTreeNode;
+			if (( node != null) && node.draft) {
+				createNextBrowseNode( node, false);
 			}
 			if ( itemSelected != null) {
 				itemSelected( this, e);
