@@ -13,12 +13,12 @@ using Xunit;
 namespace QProductBrowse.Tests
 {
     /// <summary>
-    /// The browser's core on the sample catalog (stubs/catalog): tree and list (B2), quick search
-    /// (B3), the browse settings (B1).
+    /// The browser's core on the sample catalog (stubs/catalog): tree and list, quick search and
+    /// the browse settings.
     /// </summary>
     public class BrowserCoreTests
     {
-        // B2: the tree's roots are the catalog's manufacturers; a group's families fill the list.
+        // The tree's roots are the catalog's manufacturers; a group's families fill the list.
         [Fact]
         public void treeItemsThenListItemsDeliverManufacturersAndProducts()
         {
@@ -33,7 +33,7 @@ namespace QProductBrowse.Tests
             }
         }
 
-        // B2: a manufacturer gets one placeholder child; expanding it loads the next level.
+        // A manufacturer gets one placeholder child; expanding it loads the next level.
         [Fact]
         public void treeControlLoadsNextLevelOnExpand()
         {
@@ -69,7 +69,7 @@ namespace QProductBrowse.Tests
             }
         }
 
-        // B2: choosing a family in the picture list fetches its sizes into the size tree and reports
+        // Choosing a family in the picture list fetches its sizes into the size tree and reports
         // the first size as the chosen product.
         [Fact]
         public void listItemOfFamilyBuildsSizeTreeAndChoosesFirstSize()
@@ -92,7 +92,7 @@ namespace QProductBrowse.Tests
             }
         }
 
-        // B3: a quick-search filter as the active filter finds the families that match its text.
+        // A quick-search filter as the active filter finds the families that match its text.
         [Fact]
         public void quickSearchFindsMatchingFamilies()
         {
@@ -104,7 +104,7 @@ namespace QProductBrowse.Tests
             }
         }
 
-        // B3: no match is a notice; more than the list can show and a failing database are errors.
+        // No match is a notice; more than the list can show and a failing database are errors.
         [Fact]
         public void searchReportsNoMatchTooManyAndDatabaseError()
         {
@@ -129,7 +129,7 @@ namespace QProductBrowse.Tests
             }
         }
 
-        // B1: the market areas offered, and the settings' manufacturer and attribute filters restrict
+        // The market areas offered, and the settings' manufacturer and attribute filters restrict
         // what the searchers find.
         [Fact]
         public void browseSettingsMarketAreasAndContentFilters()

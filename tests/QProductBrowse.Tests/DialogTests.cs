@@ -20,7 +20,7 @@ namespace QProductBrowse.Tests
     /// </summary>
     public class DialogTests
     {
-        // B1: a product chosen in the dialog and accepted with OK is the selection.
+        // A product chosen in the dialog and accepted with OK is the selection.
         [Fact]
         public void okSavesTheChosenProduct()
         {
@@ -46,7 +46,7 @@ namespace QProductBrowse.Tests
             Assert.StartsWith("family|F0|", File.ReadAllText(QpdSrv.selectionBufferFile));
         }
 
-        // B5: OK without a saved selection selects nothing: a buffer that cannot be written shows the
+        // OK without a saved selection selects nothing: a buffer that cannot be written shows the
         // service's error, and a size gone from the catalog has no family to save.
         [Fact]
         public void okWithoutASavedSelectionSelectsNothing()
@@ -82,7 +82,7 @@ namespace QProductBrowse.Tests
             }));
         }
 
-        // B5: with size selection off a chosen size is saved as its family, and the next show restores it.
+        // With size selection off a chosen size is saved as its family, and the next show restores it.
         [Fact]
         public void sizeIsSavedAsFamily()
         {
@@ -106,7 +106,7 @@ namespace QProductBrowse.Tests
             }));
         }
 
-        // B6: a part class checked in the dialog reaches the searchers and the tree is reloaded;
+        // A part class checked in the dialog reaches the searchers and the tree is reloaded;
         // the online source loads the catalog at the web address.
         [Fact]
         public void partClassChangeReloadsTheTree()
@@ -131,7 +131,7 @@ namespace QProductBrowse.Tests
             });
         }
 
-        // B7: the host's ventilation units are the units values are shown in.
+        // The host's ventilation units are the units values are shown in.
         [Fact]
         public void ventilationUnitsChangeShownValues()
         {

@@ -30,7 +30,7 @@ namespace QProductBrowse.Tests
             return pv.tabControl.TabPages.Cast<TabPage>().Where(tp => tp.Name.Contains("m_tabPageDiagram")).ToArray();
         }
 
-        // B4: properties in the grid ("value unit" under the catalog's category), a diagram tab per process,
+        // Properties in the grid ("value unit" under the catalog's category), a diagram tab per process,
         // none for a product without processes, reset empties the grid.
         [Fact]
         public void tabControlShowsPropertiesAndDiagramTabs()
@@ -61,7 +61,7 @@ namespace QProductBrowse.Tests
             }
         }
 
-        // B4: the geometry view renders a product with geometry at its size, else shows the no-preview picture.
+        // The geometry view renders a product with geometry at its size, else shows the no-preview picture.
         [Fact]
         public void geometryViewShowsRenderedImageOrPlaceholder()
         {

@@ -20,7 +20,7 @@ namespace QProductBrowse.Tests
             QpdSrv.setContentFolder(TestSupport.catalogFolder);
         }
 
-        // B8: a family with sizes opens the sizes form; the size chosen there comes back.
+        // A family with sizes opens the sizes form; the size chosen there comes back.
         [Fact]
         public void familyPropertiesListsSizesAndReturnsTheChosenOne()
         {
@@ -47,7 +47,7 @@ namespace QProductBrowse.Tests
             Assert.Equal(160, conSize.diameter);
         }
 
-        // B8: a size opens the properties form with its catalog properties and, as the catalog gives
+        // A size opens the properties form with its catalog properties and, as the catalog gives
         // them, both tool links; a family without sizes and without tools shows no links.
         [Theory]
         [InlineData("F-ACME-RD", "S-ACME-RD-160", "Material", "galvanised steel", true)]
@@ -80,7 +80,7 @@ namespace QProductBrowse.Tests
             Assert.Equal(links, designSw);
         }
 
-        // B8: an unknown family ends in the error message and no properties dialog.
+        // An unknown family ends in the error message and no properties dialog.
         [Fact]
         public void unknownFamilyShowsTheErrorMessageOnly()
         {
@@ -95,7 +95,7 @@ namespace QProductBrowse.Tests
             Assert.Equal(Resources.DlgTopicMC, opened.Single().Text);
         }
 
-        // B9: an operating point in the units of two unit settings; cooling takes the liquid units.
+        // An operating point in the units of two unit settings; cooling takes the liquid units.
         [Fact]
         public void operationPointInPresentationUnits()
         {
@@ -113,7 +113,7 @@ namespace QProductBrowse.Tests
             Assert.Equal(0.038, dp, 3);
         }
 
-        // B9: the process facts the hosted view models read, of a flow product and of one without processes.
+        // The process facts the hosted view models read, of a flow product and of one without processes.
         [Fact]
         public void processFactsOfFlowProductAndOfOneWithout()
         {
