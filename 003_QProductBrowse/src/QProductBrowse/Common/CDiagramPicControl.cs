@@ -152,13 +152,13 @@ namespace QProductBrowse.Common
         }
       }
 
-      foreach(Control c_ in tabsToBeRemoved)
+      foreach(Control c in tabsToBeRemoved)
       {
         //clear the tab
-        c_.Controls.Clear();
+        c.Controls.Clear();
         //remove it, if desired
         if(remove)
-          m_tab.Controls.Remove(c_);
+          m_tab.Controls.Remove(c);
       }
 
       return (remove) ? m_tab.Controls.Count : index;
