@@ -66,7 +66,7 @@ namespace QProductBrowse.Common
                 m_diagrCtrl = CDiagramPicControlFactory.createDiagramPicControl(m_prView.tabControl, pi);
             }
             m_diagrCtrl.display(pi);
-            m_prView.Visible = true;
+            ((Control)m_prView).Visible = true;
         }
 
         /// <summary>
